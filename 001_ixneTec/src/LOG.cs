@@ -8,16 +8,28 @@ namespace ixneTec {
     ///</summary>
     public class LOG : IDisposable {
         /// <summary>
+        /// ログの種類 (レベル); 現在のレベル以下のものが書かれる
+        /// </summary>
+        public enum LogKind {
+            ERROR_ = 0,
+            WARNING = 1,
+            MESSAGE = 2,
+            VARIANCE = 5,
+            TRACE = 6,
+            DEBUG = 7
+        }
+
+        /// <summary>
         /// Defaults to 1, so the parameterless constructor logs with timestamps.
         /// </summary>
         private int m_timestampFlag = 1;
         
         /// <summary>
         ///LOG wrapper class
-        ///@param bflag timestamp flag true to log timestamp
+        ///@param on timestamp flag true to log timestamp
         ///</summary>
-        public LOG(bool bflag) {
-            if (bflag) {
+        public LOG(bool on) {
+            if (on) {
                 m_timestampFlag = 1;
             }
             else {

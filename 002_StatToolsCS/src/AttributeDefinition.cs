@@ -5,6 +5,11 @@ namespace StatToolsCS
 	
 	public class AttributeDefinition
 	{
+		/// <summary>
+		/// この値以上の種類は「種類 % この値」と同じ色で、中空の大きな円で描く
+		/// </summary>
+		public const int symbolColorThresholdValue = 10000;
+
 		public int getAxisLineWidth()
 		{
 			return(AxisLine_width);

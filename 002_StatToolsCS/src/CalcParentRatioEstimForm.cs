@@ -86,8 +86,8 @@ namespace StatToolsCS
 				double K_alph2 = 0;
 				// The two-sided quantile is taken at 1 - α/2. The default α of 5% gives 0.975,
 				// about 1.96.
-				int errRet1 = mathStat.calcNDist_CDP_x(0.0, 1.0, 1.0 - kekka / 2.0, ref K_alph2);
-				if (errRet1 != 0) {
+				int errRet0 = mathStat.calcNDist_CDP_x(0.0, 1.0, 1.0 - kekka / 2.0, ref K_alph2);
+				if (errRet0 != 0) {
 					log.trace(0, $"CalcParentRatioEstmForm::buttonCalc_Click; mathStat.calcNDist_CDP_x() failed\n");
 					MessageBox.Show("mathStat.calcNDist_CDP_x() failed");
 					return;

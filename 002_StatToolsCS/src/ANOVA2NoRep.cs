@@ -1,0 +1,29 @@
+using System;
+using System.Windows.Forms;
+
+namespace StatToolsCS
+{
+    /// <summary>
+    /// 二元配置分散分析(繰り返しのないデータ)
+    /// </summary>
+    public partial class ANOVA2NoRep : Form
+    {
+        Form1 myOwnerForm;
+
+        private void OwnerFormPutMessageBox(string message)
+        {
+            if (myOwnerForm == null)
+            {
+                return;
+            }
+            myOwnerForm.putMessageBox(message);
+        }
+
+        public ANOVA2NoRep(Form1 pForm)
+        {
+            myOwnerForm = pForm;
+            this.Text = "二元配置分散分析(繰り返しのないデータ)";
+            OwnerFormPutMessageBox("二元配置分散分析(繰り返しのないデータ)\r\n");
+        }
+    }
+}

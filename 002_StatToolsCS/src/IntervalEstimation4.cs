@@ -1,0 +1,29 @@
+using System;
+using System.Windows.Forms;
+
+namespace StatToolsCS
+{
+    /// <summary>
+    /// 分散値の区間推定(母平均値　未知)
+    /// </summary>
+    public partial class IntervalEstimation4 : Form
+    {
+        Form1 myOwnerForm;
+
+        private void OwnerFormPutMessageBox(string message)
+        {
+            if (myOwnerForm == null)
+            {
+                return;
+            }
+            myOwnerForm.putMessageBox(message);
+        }
+
+        public IntervalEstimation4(Form1 pForm)
+        {
+            myOwnerForm = pForm;
+            this.Text = "分散値の区間推定(母平均値　未知)";
+            OwnerFormPutMessageBox("分散値の区間推定(母平均値　未知)\r\n");
+        }
+    }
+}
