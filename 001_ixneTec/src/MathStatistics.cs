@@ -32,6 +32,22 @@ namespace ixneTec {
             return 0;
         }
 
+        /// <summary>
+        /// 単調な累積分布関数 cdf の逆関数を [lo, hi] の二分法で求める (裾の遠い点でも収束する)
+        /// </summary>
+        private static double invert(Func<double, double> cdf, double cdp, double lo, double hi) {
+            for (int i = 0; i < 200; i++) {
+                double mid = (lo + hi) / 2.0;
+                if (cdf(mid) < cdp) {
+                    lo = mid;
+                }
+                else {
+                    hi = mid;
+                }
+            }
+            return (lo + hi) / 2.0;
+        }
+
         /// <summary>正規分布の確率密度 (sigma は標準偏差)</summary>
         public int calcNDist_x_P(double mean, double sigma, double x, ref double p) {
             if (!(sigma > 0.0)) {
@@ -88,7 +104,7 @@ namespace ixneTec {
             if (df <= 0 || edgeCDP(ref cdp) != 0) {
                 return -1;
             }
-            t = StudentT.InvCDF(0.0, 1.0, df, cdp);
+            t = invert(x => StudentT.CDF(0.0, 1.0, df, x), cdp, -1.0e15, 1.0e15);
             return 0;
         }
 
@@ -113,7 +129,7 @@ namespace ixneTec {
             if (df <= 0 || edgeCDP(ref cdp) != 0) {
                 return -1;
             }
-            chi2 = ChiSquared.InvCDF(df, cdp);
+            chi2 = invert(x => SpecialFunctions.GammaLowerRegularized(df / 2.0, x / 2.0), cdp, 0.0, 1.0e15);
             return 0;
         }
 
@@ -138,7 +154,7 @@ namespace ixneTec {
             if (df1 <= 0 || df2 <= 0 || edgeCDP(ref cdp) != 0) {
                 return -1;
             }
-            f = FisherSnedecor.InvCDF(df1, df2, cdp);
+            f = invert(x => SpecialFunctions.BetaRegularized(df1 / 2.0, df2 / 2.0, df1 * x / (df1 * x + df2)), cdp, 0.0, 1.0e15);
             return 0;
         }
 
@@ -171,18 +187,11 @@ namespace ixneTec {
             if (edgeCDP(ref cdp) != 0) {
                 return -1;
             }
-            double lo = 0.0, hi = 10.0, mid = 0.0, p = 0.0;
-            for (int i = 0; i < 100; i++) {
-                mid = (lo + hi) / 2.0;
-                calcKSDist_z_CDP(mid, ref p);
-                if (p < cdp) {
-                    lo = mid;
-                }
-                else {
-                    hi = mid;
-                }
-            }
-            z = (lo + hi) / 2.0;
+            z = invert(x => {
+                double p = 0.0;
+                calcKSDist_z_CDP(x, ref p);
+                return p;
+            }, cdp, 0.0, 10.0);
             return 0;
         }
 
@@ -236,17 +245,17 @@ namespace ixneTec {
                 return -1;
             }
             if (side == 2) {
-                acceptMin = StudentT.InvCDF(0.0, 1.0, df, alpha / 2.0);
+                calcTDist_CDP_t(df, alpha / 2.0, ref acceptMin);
                 acceptMax = -acceptMin;
                 p = 2.0 * Math.Min(cdp, 1.0 - cdp);
             }
             else if (side == 1) {
                 acceptMin = -1.0e30;
-                acceptMax = StudentT.InvCDF(0.0, 1.0, df, 1.0 - alpha);
+                calcTDist_CDP_t(df, 1.0 - alpha, ref acceptMax);
                 p = 1.0 - cdp;
             }
             else if (side == -1) {
-                acceptMin = StudentT.InvCDF(0.0, 1.0, df, alpha);
+                calcTDist_CDP_t(df, alpha, ref acceptMin);
                 acceptMax = 1.0e30;
                 p = cdp;
             }
@@ -309,13 +318,13 @@ namespace ixneTec {
             double cdp = 0.0;
             calcFDist_F_CDP(df1, df2, f, ref cdp);
             if (idiv == 1) {
-                acceptMin = FisherSnedecor.InvCDF(df1, df2, alpha / 2.0);
-                acceptMax = FisherSnedecor.InvCDF(df1, df2, 1.0 - alpha / 2.0);
+                calcFDist_CDP_F(df1, df2, alpha / 2.0, ref acceptMin);
+                calcFDist_CDP_F(df1, df2, 1.0 - alpha / 2.0, ref acceptMax);
                 p = 2.0 * Math.Min(cdp, 1.0 - cdp);
             }
             else {
                 acceptMin = 0.0;
-                acceptMax = FisherSnedecor.InvCDF(df1, df2, 1.0 - alpha);
+                calcFDist_CDP_F(df1, df2, 1.0 - alpha, ref acceptMax);
                 p = 1.0 - cdp;
             }
             judge = (f >= acceptMin && f <= acceptMax) ? 1 : 0;
