@@ -4,19 +4,74 @@ using Xunit;
 
 namespace StatToolsCS.Tests
 {
+    /// <summary>The two-group tests, with data pasted as a user pastes it.</summary>
     public class TestingTests
     {
-        [Fact]
-        public void MeanTesting2PastesBothGroupsAndTestsThem()
+        const string Group1 = "ID\tValue\r\na\t5.1\r\nb\t4.9\r\nc\t6.2\r\nd\t5.8\r\ne\t6.0\r\nf\t5.5\r\n";
+        const string Group2 = "ID\tValue\r\ng\t4.1\r\nh\t4.5\r\ni\t5.0\r\nj\t4.8\r\nk\t4.2\r\n";
+
+        static void PasteBoth(Form form, string paste1, string paste2, string g1 = Group1, string g2 = Group2)
         {
-            var main = new Form1();
-            var form = new MeanTesting2(main);
             UI.Get<CheckBox>(form, "checkBoxUseLabel").Checked = true;
-            UI.Paste(form, "button_ExcelData1Paste", "ID\tValue\r\na\t5.1\r\nb\t4.9\r\nc\t6.2\r\nd\t5.8\r\ne\t6.0\r\nf\t5.5\r\n");
-            UI.Paste(form, "button_ExcelData2Paste", "ID\tValue\r\ng\t4.1\r\nh\t4.5\r\ni\t5.0\r\nj\t4.8\r\nk\t4.2\r\n");
+            UI.Paste(form, paste1, g1);
+            UI.Paste(form, paste2, g2);
+        }
+
+        static Type[] Opened(Form form, params string[] buttons)
+        {
+            return Array.ConvertAll(buttons, b => Assert.Single(UI.Closing(() => UI.Click(form, b))).GetType());
+        }
+
+        [Fact]
+        public void StudentTestRejectsEqualMeansAndOpensItsWindows()
+        {
+            var form = new MeanTesting2(new Form1());
+            PasteBoth(form, "button_ExcelData1Paste", "button_ExcelData2Paste");
             UI.Click(form, "button_ExecCalc");
             Assert.Equal("9", UI.Text(form, "textBoxFreedom"));
             Assert.Equal("3.825583", UI.Text(form, "textBoxTValue"));
+            Assert.Equal("0.4055", UI.Text(form, "textBoxPValue"));
+            Assert.StartsWith("有意：", UI.Text(form, "textBoxResult"));
+            Assert.Equal(new[] { typeof(PlotDataGraphForm0), typeof(PlotDataGraphForm9), typeof(TDistFuncForm) },
+                Opened(form, "buttonDrawGraph1", "buttonDrawGraph2", "buttonDrawDistribution"));
+        }
+
+        [Fact]
+        public void WelchTestUsesItsOwnStatisticAndOpensItsWindows()
+        {
+            var form = new MeanTesting3(new Form1());
+            PasteBoth(form, "button_ExcelData1Paste", "button_ExcelData2Paste");
+            UI.Click(form, "button_ExecCalc");
+            Assert.Equal("9", UI.Text(form, "textBoxFreedom"));
+            Assert.Equal("3.935274", UI.Text(form, "textBoxTValue"));
+            Assert.Equal(new[] { typeof(PlotDataGraphForm0), typeof(PlotDataGraphForm9), typeof(TDistFuncForm) },
+                Opened(form, "buttonDrawGraph1", "buttonDrawGraph2", "buttonDrawDistribution"));
+        }
+
+        [Fact]
+        public void FTestOfTwoVariancesKeepsEqualVariancesAndOpensItsWindows()
+        {
+            var form = new VarTesting1(new Form1());
+            PasteBoth(form, "button_ExcelData1Paste", "button_ExcelData2Paste");
+            UI.Click(form, "button_ExecCalc");
+            Assert.Equal("1.780045", UI.Text(form, "textBoxＦValue"));
+            Assert.StartsWith("有意でない", UI.Text(form, "textBoxResult"));
+            Assert.Equal(new[] { typeof(PlotDataGraphForm0), typeof(PlotDataGraphForm9), typeof(FisherDistFuncForm) },
+                Opened(form, "buttonDrawGraph1", "buttonDrawGraph2", "buttonDrawDistribution"));
+        }
+
+        [Fact]
+        public void WilcoxonRankSumTestRanksTiesAndOpensItsWindows()
+        {
+            var form = new WilcoxonRankSumTest(new Form1());
+            PasteBoth(form, "button_ExcelData1Paste", "button_ExcelData2Paste",
+                "ID\tValue\r\na\t1\r\nb\t2\r\nc\t2\r\nd\t3\r\ne\t5\r\n", "ID\tValue\r\nf\t2\r\ng\t4\r\nh\t4\r\ni\t6\r\nj\t7\r\nk\t8\r\n");
+            UI.Click(form, "button_ExecCalc");
+            Assert.Equal("20", UI.Text(form, "textBoxWValue"));
+            Assert.StartsWith("6.4768", UI.Text(form, "textBoxPValue"));
+            Assert.StartsWith("有意でない", UI.Text(form, "textBoxResult"));
+            Assert.Equal(new[] { typeof(NormalDistFuncForm), typeof(PlotDataGraphForm0) },
+                Opened(form, "ButtonDrawDistribution", "buttonDrawGraph1"));
         }
     }
 }
