@@ -121,7 +121,7 @@ namespace ixneTec {
             if (df <= 0) {
                 return -1;
             }
-            cdp = (chi2 <= 0.0) ? 0.0 : SpecialFunctions.GammaLowerRegularized(df / 2.0, chi2 / 2.0);
+            cdp = (chi2 <= 0.0) ? 0.0 : double.IsPositiveInfinity(chi2) ? 1.0 : SpecialFunctions.GammaLowerRegularized(df / 2.0, chi2 / 2.0);
             return 0;
         }
 
