@@ -5,25 +5,19 @@ namespace StatToolsCS
 {
     /// <summary>
     /// 分散値の区間推定(母平均値　未知)
+    /// IntervalEstimation3 without the μ box: S = Σ(xᵢ-x̄)² = (n-1)s², df = n-1.
     /// </summary>
-    public partial class IntervalEstimation4 : Form
+    public partial class IntervalEstimation4 : IntervalEstimation3
     {
-        Form1 myOwnerForm;
-
-        private void OwnerFormPutMessageBox(string message)
+        public IntervalEstimation4(Form1 pForm) : base(pForm, "分散値の区間推定(母平均値　未知)", null)
         {
-            if (myOwnerForm == null)
-            {
-                return;
-            }
-            myOwnerForm.putMessageBox(message);
         }
 
-        public IntervalEstimation4(Form1 pForm)
+        protected override int calcInterval(int n, double[] x, double mean, double variance,
+                                            double unbiasedVariance, double known)
         {
-            myOwnerForm = pForm;
-            this.Text = "分散値の区間推定(母平均値　未知)";
-            OwnerFormPutMessageBox("分散値の区間推定(母平均値　未知)\r\n");
+            // variance is S/n.
+            return calcVarianceInterval(n - 1, variance * n);
         }
     }
 }
