@@ -195,7 +195,7 @@ namespace StatToolsCS
 		{
 			string path = Environment.CurrentDirectory + @"\Documents\TheoParentRatioEstmExpl.pdf";
 			if (System.IO.File.Exists(path)) {
-				System.Diagnostics.Process.Start("file:///" + path);
+				DocumentViewer.Open(path);
 			}
 			else {
 				ixneTec.LOG log = new ixneTec.LOG();

@@ -808,7 +808,7 @@ namespace StatToolsCS
     string filename = System.Environment.CurrentDirectory + "\\Documents" + "\\Introduction.pdf";
     if(File.Exists(filename))
     {
-      System.Diagnostics.Process.Start("file:///" + filename);
+      DocumentViewer.Open(filename);
     }
     else
     {
@@ -831,7 +831,7 @@ namespace StatToolsCS
     string filename = System.Environment.CurrentDirectory + "\\Documents" + "\\ManlDataInput.pdf";
     if(File.Exists(filename))
     {
-      System.Diagnostics.Process.Start("file:///" + filename);
+      DocumentViewer.Open(filename);
     }
     else
     {
@@ -850,7 +850,7 @@ namespace StatToolsCS
     string filename = System.Environment.CurrentDirectory + "\\Documents" + "\\ManlCalcCondition.pdf";
     if(File.Exists(filename))
     {
-      System.Diagnostics.Process.Start("file:///" + filename);
+      DocumentViewer.Open(filename);
     }
     else
     {
@@ -869,7 +869,7 @@ namespace StatToolsCS
     string filename = System.Environment.CurrentDirectory + "\\Documents" + "\\TheoMeanVariance.pdf";
     if(File.Exists(filename))
     {
-      System.Diagnostics.Process.Start("file:///" + filename);
+      DocumentViewer.Open(filename);
     }
     else
     {
@@ -889,7 +889,7 @@ namespace StatToolsCS
     string filename = System.Environment.CurrentDirectory + "\\Documents" + "\\TheoCoVarMatrix.pdf";
     if(File.Exists(filename))
     {
-      System.Diagnostics.Process.Start("file:///" + filename);
+      DocumentViewer.Open(filename);
     }
     else
     {
@@ -909,7 +909,7 @@ namespace StatToolsCS
     string filename = System.Environment.CurrentDirectory + "\\Documents" + "\\TheoFreedom.pdf";
     if(File.Exists(filename))
     {
-      System.Diagnostics.Process.Start("file:///" + filename);
+      DocumentViewer.Open(filename);
     }
     else
     {
@@ -929,7 +929,7 @@ namespace StatToolsCS
     string filename = System.Environment.CurrentDirectory + "\\Documents" + "\\TheoEffectSize.pdf";
     if(File.Exists(filename))
     {
-      System.Diagnostics.Process.Start("file:///" + filename);
+      DocumentViewer.Open(filename);
     }
     else
     {

@@ -785,7 +785,7 @@ namespace StatToolsCS
             string yamlPath = currentDir + "\\Documents\\ManlMeanTesting2.pdf";
             if (System.IO.File.Exists(yamlPath))
             {
-                System.Diagnostics.Process.Start("file:///" + yamlPath);
+                DocumentViewer.Open(yamlPath);
             }
             else
             {
@@ -802,7 +802,7 @@ namespace StatToolsCS
             string yamlPath = currentDir + "\\Documents\\TheoMeanTesting2.pdf";
             if (System.IO.File.Exists(yamlPath))
             {
-                System.Diagnostics.Process.Start("file:///" + yamlPath);
+                DocumentViewer.Open(yamlPath);
             }
             else
             {
@@ -819,7 +819,7 @@ namespace StatToolsCS
             string yamlPath = currentDir + "\\Documents\\ManlDataInput.pdf";
             if (System.IO.File.Exists(yamlPath))
             {
-                System.Diagnostics.Process.Start("file:///" + yamlPath);
+                DocumentViewer.Open(yamlPath);
             }
             else
             {

@@ -1830,7 +1830,7 @@ namespace StatToolsCS
 
             if (File.Exists(strFile))
             {
-                System.Diagnostics.Process.Start("file:///" + strFile);
+                DocumentViewer.Open(strFile);
 
             }
 
@@ -1851,7 +1851,7 @@ namespace StatToolsCS
 
             if (File.Exists(strFile))
             {
-                System.Diagnostics.Process.Start("file:///" + strFile);
+                DocumentViewer.Open(strFile);
 
             }
 
@@ -1871,7 +1871,7 @@ namespace StatToolsCS
 
             if (File.Exists(strFile))
             {
-                System.Diagnostics.Process.Start("file:///" + strFile);
+                DocumentViewer.Open(strFile);
 
             }
 

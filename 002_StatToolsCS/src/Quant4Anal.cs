@@ -923,7 +923,7 @@ private void ButtonUsage_Click(object sender, System.EventArgs e)
 		if (System.IO.File.Exists(filename))
 		{
 			// "file:///"をつけないと失敗する
-			System.Diagnostics.Process.Start("file:///" + filename);
+			DocumentViewer.Open(filename);
 		}
 		else
 		{
@@ -942,7 +942,7 @@ private void ButtonTheorem_Click(object sender, System.EventArgs e)
 		if (System.IO.File.Exists(filename))
 		{
 			// "file:///"をつけないと失敗する
-			System.Diagnostics.Process.Start("file:///" + filename);
+			DocumentViewer.Open(filename);
 		}
 		else
 		{

@@ -860,7 +860,7 @@ namespace StatToolsCS
             if (System.IO.File.Exists(file1))
             {
                 //ファイルを関連付けられたソフトで開く
-                System.Diagnostics.Process.Start("file:///" + file1);
+                DocumentViewer.Open(file1);
                 return;
             }
             // A missing file is reported in three places: the owner form's message box, a dialog,
@@ -876,7 +876,7 @@ namespace StatToolsCS
             if (System.IO.File.Exists(file1))
             {
                 //ファイルを関連付けられたソフトで開く
-                System.Diagnostics.Process.Start("file:///" + file1);
+                DocumentViewer.Open(file1);
                 return;
             }
             OwnerFormPutMessageBox(file1 + "が見つからない\r\n");
@@ -891,7 +891,7 @@ namespace StatToolsCS
             if (System.IO.File.Exists(file1))
             {
                 //ファイルを関連付けられたソフトで開く
-                System.Diagnostics.Process.Start("file:///" + file1);
+                DocumentViewer.Open(file1);
                 return;
             }
             OwnerFormPutMessageBox(file1 + "が見つからない\r\n");

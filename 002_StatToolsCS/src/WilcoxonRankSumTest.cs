@@ -636,7 +636,7 @@ namespace StatToolsCS
            string strPDFPath = System.Environment.CurrentDirectory + "\\Documents\\ManlWilcoxonRankSumTest.pdf";
            if (System.IO.File.Exists(strPDFPath))
            {
-               System.Diagnostics.Process.Start("file:///" + strPDFPath);
+               DocumentViewer.Open(strPDFPath);
            }
            else
            {
@@ -652,7 +652,7 @@ namespace StatToolsCS
             string strPDFPath = System.Environment.CurrentDirectory + "\\Documents\\TheoWilcoxonRankSumTest.pdf";
             if (System.IO.File.Exists(strPDFPath))
             {
-                System.Diagnostics.Process.Start("file:///" + strPDFPath);
+                DocumentViewer.Open(strPDFPath);
             }
             else
             {
@@ -668,7 +668,7 @@ namespace StatToolsCS
             string strPDFPath = System.Environment.CurrentDirectory + "\\Documents\\ManlDataInput.pdf";
             if (System.IO.File.Exists(strPDFPath))
             {
-                System.Diagnostics.Process.Start("file:///" + strPDFPath);
+                DocumentViewer.Open(strPDFPath);
             }
             else
             {
