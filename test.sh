@@ -2,12 +2,12 @@
 # Builds both parts and the tests, then runs the tests under Mono in a virtual X display.
 set -euo pipefail
 cd "$(dirname "$0")"
-dotnet build StatToolsCS.slnx -nologo -v q
+dotnet build StatToolsCS.slnx -nologo -v q -clp:ErrorsOnly
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 out=tests/StatToolsCS.Tests/bin/Debug/net48
 log=$(mktemp)
 set +e
-(cd "$out" && MONO_IOMAP=all xvfb-run -a mono "$runner" StatToolsCS.Tests.dll -parallel none "$@") 2>&1 | tee "$log"
+(cd "$out" && MONO_IOMAP=all xvfb-run -a -n $((100 + RANDOM % 800)) mono "$runner" StatToolsCS.Tests.dll -parallel none "$@") 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
 set -e
 # The runner's summary as one plain line: "N passed, N failed".

@@ -174,6 +174,12 @@ namespace StatToolsCS
             int elipsize2 = elipsize * 4;
             Rectangle recta2 = new Rectangle(0, 0, elipsize2, elipsize2);
 
+            // The form's font scaling (under Mono) can resize the panel after construction; the
+            // occupancy map follows the panel's size.
+            if (m_bitmap.GetLength(0) != panelGraph.Size.Width || m_bitmap.GetLength(1) != panelGraph.Size.Height)
+            {
+                m_bitmap = new int[panelGraph.Size.Width, panelGraph.Size.Height];
+            }
             // Occupancy is cleared on every draw, so it reflects only this pass.
             for (int j = 0; j < panelGraph.Size.Height; j++)
             {

@@ -37,6 +37,13 @@ namespace StatToolsCS.Tests
             typeof(Control).GetMethod("OnClick", Any).Invoke(Get<Control>(form, control), new object[] { EventArgs.Empty });
         }
 
+        /// <summary>Copies the text (tab-separated lines) and presses the dialog's paste button.</summary>
+        public static List<Form> Paste(object form, string pasteButton, string text)
+        {
+            Clipboard.SetText(text);
+            return Closing(() => Click(form, pasteButton));
+        }
+
         /// <summary>The title and message of a window, a message box's text included.</summary>
         public static string Describe(Form form)
         {

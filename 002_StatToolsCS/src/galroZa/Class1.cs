@@ -11,6 +11,39 @@ namespace galroZa
 		int			clicked_col = -1000000;
 		int			RowsCopyAreaSpecified = -1;
 
+		/// <summary>
+		/// Mono's DataGridView autosizes a column being added before the new-row slot has a cell
+		/// for it, which throws; autosizing is held off while a column is added.
+		/// </summary>
+		protected override DataGridViewColumnCollection CreateColumnsInstance()
+		{
+			return new ColumnCollection(this);
+		}
+
+		private class ColumnCollection : DataGridViewColumnCollection
+		{
+			private readonly DataGridView grid;
+
+			public ColumnCollection(DataGridView grid) : base(grid)
+			{
+				this.grid = grid;
+			}
+
+			public override int Add(DataGridViewColumn column)
+			{
+				DataGridViewAutoSizeColumnsMode mode = grid.AutoSizeColumnsMode;
+				grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
+				try
+				{
+					return base.Add(column);
+				}
+				finally
+				{
+					grid.AutoSizeColumnsMode = mode;
+				}
+			}
+		}
+
 		public void Clear()
 		{
 			Rows.Clear();
