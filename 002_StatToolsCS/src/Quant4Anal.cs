@@ -687,8 +687,8 @@ private void button_ExcelDataPaste_Click(object sender, System.EventArgs e)
 	int mData = dataGridView1.ColumnCount-2;
 	// Offers 2 to mData-1 components, defaulting to the maximum. With mData=2 the maximum is 1, so
 	// the minimum is lowered to 1 as well.
-	this.numericUpDownNumEign.Maximum = mData - 1;
 	this.numericUpDownNumEign.Minimum = 2;
+	this.numericUpDownNumEign.Maximum = mData - 1;
 	if(this.numericUpDownNumEign.Minimum > this.numericUpDownNumEign.Maximum)
 	{
 		this.numericUpDownNumEign.Minimum = this.numericUpDownNumEign.Maximum;
