@@ -30,6 +30,15 @@ namespace StatToolsCS.Tests
         }
 
         [Fact]
+        public void QuantificationIVOffersOneComponentForTwoItems()
+        {
+            var form = new Quant4Anal(new Form1());
+            UI.Get<CheckBox>(form, "checkBoxUseLabel").Checked = true;
+            UI.Paste(form, "button_ExcelDataPaste", "ID\tA\tB\r\nA\t0\t3\r\nB\t3\t0\r\n");
+            Assert.Equal(1, UI.Get<NumericUpDown>(form, "numericUpDownNumEign").Value);
+        }
+
+        [Fact]
         public void SettingsAreSavedToTheProfileAndReadBackAtTheNextStart()
         {
             var log = new ixneTec.LOG();
