@@ -19,27 +19,28 @@ namespace StatToolsCS
             InitializeComponent();
         }
 
-        private TextBox addRow(string caption, int y)
+        /// <summary>A caption and a right-aligned text box in one row of a small dialog.</summary>
+        internal static TextBox addRow(Form form, string caption, int y, int boxX)
         {
             Label label = new Label();
             label.AutoSize = true;
             label.Location = new System.Drawing.Point(12, y + 3);
             label.Text = caption;
             TextBox box = new TextBox();
-            box.Location = new System.Drawing.Point(80, y);
+            box.Location = new System.Drawing.Point(boxX, y);
             box.Size = new System.Drawing.Size(110, 19);
             box.TextAlign = HorizontalAlignment.Right;
-            this.Controls.Add(label);
-            this.Controls.Add(box);
+            form.Controls.Add(label);
+            form.Controls.Add(box);
             return box;
         }
 
         private void InitializeComponent()
         {
             this.SuspendLayout();
-            this.textBoxMax = addRow("最大値", 12);
-            this.textBoxMin = addRow("最小値", 40);
-            this.textBoxIncl = addRow("刻み幅", 68);
+            this.textBoxMax = addRow(this, "最大値", 12, 80);
+            this.textBoxMin = addRow(this, "最小値", 40, 80);
+            this.textBoxIncl = addRow(this, "刻み幅", 68, 80);
             this.buttonOK = new Button();
             this.buttonCancel = new Button();
             this.buttonOK.Location = new System.Drawing.Point(30, 100);

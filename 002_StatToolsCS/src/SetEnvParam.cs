@@ -44,26 +44,11 @@ namespace StatToolsCS
             LogLevel = (int)s_levels[comboBoxLogLevel.SelectedIndex];
         }
 
-        private TextBox addRow(string caption, int y)
-        {
-            Label label = new Label();
-            label.AutoSize = true;
-            label.Location = new System.Drawing.Point(12, y + 3);
-            label.Text = caption;
-            TextBox box = new TextBox();
-            box.Location = new System.Drawing.Point(130, y);
-            box.Size = new System.Drawing.Size(120, 19);
-            box.TextAlign = HorizontalAlignment.Right;
-            this.Controls.Add(label);
-            this.Controls.Add(box);
-            return box;
-        }
-
         private void InitializeComponent()
         {
             this.SuspendLayout();
-            this.textBoxEps = addRow("収束判定ε", 12);
-            this.textBoxIterMax = addRow("反復回数", 40);
+            this.textBoxEps = SetAxisParameterDlg.addRow(this, "収束判定ε", 12, 130);
+            this.textBoxIterMax = SetAxisParameterDlg.addRow(this, "反復回数", 40, 130);
             Label label = new Label();
             label.AutoSize = true;
             label.Location = new System.Drawing.Point(12, 71);
