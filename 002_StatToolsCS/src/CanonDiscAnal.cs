@@ -49,6 +49,40 @@ namespace StatToolsCS
         /// Replaces every column of the grid by one per header, as the siblings build their
         /// variable columns.
         /// </summary>
+        /// <summary>
+        /// Nearest centroid in the discriminant space gives each sample's predicted group; fills
+        /// the hit table [true group, predicted group] and returns the number of hits.
+        /// </summary>
+        internal static int NearestCentroids(int nData, int calcNum, double[] scores, int groupNum, double[] centroids,
+                                             int[] groupIndex, int[] predicted, int[,] hits)
+        {
+            int hitCount = 0;
+            for (int i = 0; i < nData; i++)
+            {
+                double best = double.MaxValue;
+                for (int g = 0; g < groupNum; g++)
+                {
+                    double d2 = 0.0;
+                    for (int k = 0; k < calcNum; k++)
+                    {
+                        double d = scores[i + nData * k] - centroids[g + groupNum * k];
+                        d2 += d * d;
+                    }
+                    if (d2 < best)
+                    {
+                        best = d2;
+                        predicted[i] = g;
+                    }
+                }
+                hits[groupIndex[i], predicted[i]]++;
+                if (predicted[i] == groupIndex[i])
+                {
+                    hitCount++;
+                }
+            }
+            return hitCount;
+        }
+
         internal static void SetColumns(galroZa.advancedDataGridView grid, string[] headers)
         {
             grid.Clear();
@@ -239,33 +273,9 @@ namespace StatToolsCS
             }
             log.trace(6, "CanonDiscAnal::button_ExecCalc_Click; wilksLambda=" + wilksLambda.ToString() + "\n");
 
-            // Nearest centroid in the canonical space gives each sample's predicted group.
             int[] predicted = new int[nData];
             int[,] hits = new int[groupNum, groupNum];
-            int hitCount = 0;
-            for (int i = 0; i < nData; i++)
-            {
-                double best = double.MaxValue;
-                for (int g = 0; g < groupNum; g++)
-                {
-                    double d2 = 0.0;
-                    for (int k = 0; k < calcNum; k++)
-                    {
-                        double d = scores[i + nData * k] - centroids[g + groupNum * k];
-                        d2 += d * d;
-                    }
-                    if (d2 < best)
-                    {
-                        best = d2;
-                        predicted[i] = g;
-                    }
-                }
-                hits[groupIndex[i], predicted[i]]++;
-                if (predicted[i] == groupIndex[i])
-                {
-                    hitCount++;
-                }
-            }
+            int hitCount = NearestCentroids(nData, calcNum, scores, groupNum, centroids, groupIndex, predicted, hits);
 
             // Columns: NO, label, one per dimension, and enough more for the hit table
             // (groupNum >= calcNum + 1, so the predicted group of a score row fits as well).
@@ -341,65 +351,63 @@ namespace StatToolsCS
             EnableResults(true);
         }
 
-        /// <summary>The significance level as a fraction; -1 after a message when it is not usable.</summary>
-        private int GetSigLevel(ref double alpha)
+        /// <summary>
+        /// Tests Wilks' Λ at the significance level of the box, by χ² (CanonDiscAnalTest2) or
+        /// by F (CanonDiscAnalTest1), and shows the result window; a bad level or a failed test
+        /// gives the dialog's message.
+        /// </summary>
+        internal static void ShowWilksTest(bool chi2Test, TextBox sigLevel, Action<string> showError,
+                                           int nData, int mData, int groupNum, double wilksLambda)
         {
-            galroZa.evalDouble eDbl = new galroZa.evalDouble("有意水準(％)", textBoxSigLevel.Text);
+            double alpha = 0, value = 0, p = 0, lo = 0, hi = 0;
+            int df1 = 0, df2 = 0, judge = 0;
+            galroZa.evalDouble eDbl = new galroZa.evalDouble("有意水準(％)", sigLevel.Text);
             if (eDbl.eval(ref alpha) != 0)
             {
-                return -1;
+                return;
             }
             if (alpha <= 0 || alpha >= 100)
             {
-                ShowError("有意水準(0.0～100.0)が不正(" + textBoxSigLevel.Text + ")です");
-                return -1;
+                showError("有意水準(0.0～100.0)が不正(" + sigLevel.Text + ")です");
+                return;
             }
             alpha /= 100;
-            return 0;
+            MathMVA mva = new MathMVA();
+            int iret = chi2Test
+                ? mva.execCanonDiscKai_Test(nData, mData, groupNum, wilksLambda, alpha,
+                                            ref df1, ref value, ref p, ref lo, ref hi, ref judge)
+                : mva.execCanonDiscFisher_Test(nData, mData, groupNum, wilksLambda, alpha,
+                                               ref df1, ref df2, ref value, ref p, ref lo, ref hi, ref judge);
+            if (iret != 0)
+            {
+                showError("mva." + (chi2Test ? "execCanonDiscKai_Test" : "execCanonDiscFisher_Test") + "()がエラー. iret = " + iret.ToString());
+                return;
+            }
+            Form window;
+            if (chi2Test)
+            {
+                CanonDiscAnalTest2 t2 = new CanonDiscAnalTest2();
+                t2.SetData(alpha, df1, value, p, new double[] { lo, hi }, judge == 1 ? 1 : 2);
+                window = t2;
+            }
+            else
+            {
+                CanonDiscAnalTest1 t1 = new CanonDiscAnalTest1();
+                t1.SetData(alpha, df1, df2, value, p, new double[] { lo, hi }, judge == 1 ? 1 : 2);
+                window = t1;
+            }
+            window.ShowDialog();
+            window.Dispose();
         }
 
         private void button_KaiTest_Click(object sender, EventArgs e)
         {
-            double alpha = 0, chi2 = 0, p = 0, lo = 0, hi = 0;
-            int df = 0, judge = 0;
-            if (GetSigLevel(ref alpha) != 0)
-            {
-                return;
-            }
-            MathMVA mva = new MathMVA();
-            int iret = mva.execCanonDiscKai_Test(m_nData, m_mData, m_groupNum, m_wilksLambda, alpha,
-                                                 ref df, ref chi2, ref p, ref lo, ref hi, ref judge);
-            if (iret != 0)
-            {
-                ShowError("mva.execCanonDiscKai_Test()がエラー. iret = " + iret.ToString());
-                return;
-            }
-            CanonDiscAnalTest2 t2 = new CanonDiscAnalTest2();
-            t2.SetData(alpha, df, chi2, p, new double[] { lo, hi }, judge == 1 ? 1 : 2);
-            t2.ShowDialog();
-            t2.Dispose();
+            ShowWilksTest(true, textBoxSigLevel, ShowError, m_nData, m_mData, m_groupNum, m_wilksLambda);
         }
 
         private void button_FTest_Click(object sender, EventArgs e)
         {
-            double alpha = 0, f = 0, p = 0, lo = 0, hi = 0;
-            int df1 = 0, df2 = 0, judge = 0;
-            if (GetSigLevel(ref alpha) != 0)
-            {
-                return;
-            }
-            MathMVA mva = new MathMVA();
-            int iret = mva.execCanonDiscFisher_Test(m_nData, m_mData, m_groupNum, m_wilksLambda, alpha,
-                                                    ref df1, ref df2, ref f, ref p, ref lo, ref hi, ref judge);
-            if (iret != 0)
-            {
-                ShowError("mva.execCanonDiscFisher_Test()がエラー. iret = " + iret.ToString());
-                return;
-            }
-            CanonDiscAnalTest1 t1 = new CanonDiscAnalTest1();
-            t1.SetData(alpha, df1, df2, f, p, new double[] { lo, hi }, judge == 1 ? 1 : 2);
-            t1.ShowDialog();
-            t1.Dispose();
+            ShowWilksTest(false, textBoxSigLevel, ShowError, m_nData, m_mData, m_groupNum, m_wilksLambda);
         }
 
         /// <summary>

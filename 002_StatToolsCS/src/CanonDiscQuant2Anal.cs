@@ -68,63 +68,14 @@ namespace StatToolsCS
             };
         }
 
-        /// <summary>The significance level as a fraction; false after a message when it is not usable.</summary>
-        private bool GetSigLevel(ref double alpha)
-        {
-            galroZa.evalDouble eDbl = new galroZa.evalDouble("有意水準(％)", textBoxSigLevel.Text);
-            if (eDbl.eval(ref alpha) != 0)
-            {
-                return false;
-            }
-            if (alpha <= 0 || alpha >= 100)
-            {
-                ShowError("有意水準(0.0～100.0)が不正(" + textBoxSigLevel.Text + ")です");
-                return false;
-            }
-            alpha /= 100;
-            return true;
-        }
-
         private void button_KaiTest_Click(object sender, EventArgs e)
         {
-            double alpha = 0, chi2 = 0, p = 0, lo = 0, hi = 0;
-            int df = 0, judge = 0;
-            if (!GetSigLevel(ref alpha))
-            {
-                return;
-            }
-            int iret = new MathMVA().execCanonDiscKai_Test(m_nData, m_items.cTotal - m_items.itemNumber, m_groupNum, m_wilksLambda, alpha,
-                                                           ref df, ref chi2, ref p, ref lo, ref hi, ref judge);
-            if (iret != 0)
-            {
-                ShowError("mva.execCanonDiscKai_Test()がエラー. iret = " + iret.ToString());
-                return;
-            }
-            CanonDiscAnalTest2 t2 = new CanonDiscAnalTest2();
-            t2.SetData(alpha, df, chi2, p, new double[] { lo, hi }, judge == 1 ? 1 : 2);
-            t2.ShowDialog();
-            t2.Dispose();
+            CanonDiscAnal.ShowWilksTest(true, textBoxSigLevel, ShowError, m_nData, m_items.cTotal - m_items.itemNumber, m_groupNum, m_wilksLambda);
         }
 
         private void button_FTest_Click(object sender, EventArgs e)
         {
-            double alpha = 0, f = 0, p = 0, lo = 0, hi = 0;
-            int df1 = 0, df2 = 0, judge = 0;
-            if (!GetSigLevel(ref alpha))
-            {
-                return;
-            }
-            int iret = new MathMVA().execCanonDiscFisher_Test(m_nData, m_items.cTotal - m_items.itemNumber, m_groupNum, m_wilksLambda, alpha,
-                                                              ref df1, ref df2, ref f, ref p, ref lo, ref hi, ref judge);
-            if (iret != 0)
-            {
-                ShowError("mva.execCanonDiscFisher_Test()がエラー. iret = " + iret.ToString());
-                return;
-            }
-            CanonDiscAnalTest1 t1 = new CanonDiscAnalTest1();
-            t1.SetData(alpha, df1, df2, f, p, new double[] { lo, hi }, judge == 1 ? 1 : 2);
-            t1.ShowDialog();
-            t1.Dispose();
+            CanonDiscAnal.ShowWilksTest(false, textBoxSigLevel, ShowError, m_nData, m_items.cTotal - m_items.itemNumber, m_groupNum, m_wilksLambda);
         }
     }
 }

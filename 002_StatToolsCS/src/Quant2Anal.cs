@@ -105,30 +105,9 @@ namespace StatToolsCS
                     centroids[groupIndex[i] + groupNum * k] += scores[i + nData * k] / count[groupIndex[i]];
                 }
             }
-            // The nearest centroid gives each sample's predicted group.
             int[] predicted = new int[nData];
             int[,] hits = new int[groupNum, groupNum];
-            int hitCount = 0;
-            for (int i = 0; i < nData; i++)
-            {
-                double best = double.MaxValue;
-                for (int g = 0; g < groupNum; g++)
-                {
-                    double d2 = 0.0;
-                    for (int k = 0; k < calcNum; k++)
-                    {
-                        double d = scores[i + nData * k] - centroids[g + groupNum * k];
-                        d2 += d * d;
-                    }
-                    if (d2 < best)
-                    {
-                        best = d2;
-                        predicted[i] = g;
-                    }
-                }
-                hits[groupIndex[i], predicted[i]]++;
-                hitCount += (predicted[i] == groupIndex[i]) ? 1 : 0;
-            }
+            int hitCount = CanonDiscAnal.NearestCentroids(nData, calcNum, scores, groupNum, centroids, groupIndex, predicted, hits);
 
             rows.Add(Row("-", "定数項", Cells(As, 0, block, calcNum)));
             for (int k = 0, c = 1; k < items.itemNumber; c += items.itemCategoryNum[k++])
