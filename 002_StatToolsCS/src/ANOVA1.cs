@@ -298,19 +298,7 @@ namespace StatToolsCS
                 SetHeaders(grid, headers);
             };
 
-            int row = -1;
-            ContextMenuStrip menu = new ContextMenuStrip();
-            menu.Items.Add("直前に行追加", null, (s, e) => { grid.AddPrevRows(row); grid.ResetRowNo(); });
-            menu.Items.Add("直後に行追加", null, (s, e) => { grid.AddPostRows(row); grid.ResetRowNo(); });
-            menu.Items.Add("行削除", null, (s, e) => { grid.RemoveRows(row); grid.ResetRowNo(); });
-            grid.CellMouseDown += (s, e) =>
-            {
-                if (e.RowIndex >= 0 && e.ColumnIndex == -1 && e.Button == MouseButtons.Right)
-                {
-                    row = e.RowIndex;
-                    menu.Show(Cursor.Position);
-                }
-            };
+            TableInput.AddRowMenu(grid.FindForm(), grid);
         }
 
         static void SetHeaders(advancedDataGridView grid, string[] headers)

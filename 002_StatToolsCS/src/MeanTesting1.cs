@@ -166,20 +166,7 @@ namespace StatToolsCS
             grid.MultiSelect = false;
             grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
 
-            int selectedRow = -1;
-            ContextMenuStrip menu = new ContextMenuStrip();
-            menu.Items.Add("直前に行追加", null, (s, e) => { grid.AddPrevRows(selectedRow); grid.ResetRowNo(); });
-            menu.Items.Add("直後に行追加", null, (s, e) => { grid.AddPostRows(selectedRow); grid.ResetRowNo(); });
-            menu.Items.Add("行削除", null, (s, e) => { grid.RemoveRows(selectedRow); grid.ResetRowNo(); });
-            grid.CellMouseDown += (s, e) =>
-            {
-                if (e.RowIndex < 0) return;
-                if (e.Button == MouseButtons.Right && e.ColumnIndex == -1)
-                {
-                    menu.Show(form.Location.X + grid.Location.X + e.X, form.Location.Y + grid.Location.Y + e.Y);
-                    selectedRow = e.RowIndex;
-                }
-            };
+            TableInput.AddRowMenu(form, grid);
         }
 
         internal static void ClearGrid(galroZa.advancedDataGridView grid)
