@@ -30,6 +30,30 @@ namespace StatToolsCS.Tests
         }
 
         [Fact]
+        public void EveryAnalysisMenuItemOpensItsDialog()
+        {
+            var main = new Form1();
+            var leaves = new System.Collections.Generic.List<ToolStripMenuItem>();
+            Action<ToolStripItemCollection> walk = null;
+            walk = items =>
+            {
+                foreach (ToolStripItem item in items)
+                {
+                    var menu = item as ToolStripMenuItem;
+                    if (menu == null) continue;
+                    if (menu.DropDownItems.Count > 0) walk(menu.DropDownItems); else leaves.Add(menu);
+                }
+            };
+            walk(UI.Get<ToolStripMenuItem>(main, "statToolStripMenuItem").DropDownItems);
+            walk(UI.Get<ToolStripMenuItem>(main, "MVAToolStripMenuItem").DropDownItems);
+            Assert.Equal(42, leaves.Count);
+            foreach (var leaf in leaves)
+            {
+                Assert.Contains(UI.Closing(leaf.PerformClick), w => w.GetType().Namespace == "StatToolsCS");
+            }
+        }
+
+        [Fact]
         public void QuantificationIVOffersOneComponentForTwoItems()
         {
             var form = new Quant4Anal(new Form1());
