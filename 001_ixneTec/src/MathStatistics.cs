@@ -302,7 +302,7 @@ namespace ixneTec {
         }
 
         /// <summary>
-        /// ２群の等分散の F 検定 (F = V1/V2); idiv が 1 なら両側 (α/2 ずつ)、それ以外は右側 (α)
+        /// ２群の等分散の F 検定 (F = V1/V2); idiv が 2 なら両側 (α/2 ずつ)、それ以外は右側 (α)
         /// </summary>
         public int execFisher_Test(int n1, double[] d1, int n2, double[] d2, double alpha, int idiv,
             ref int df1, ref int df2, ref double f, ref double p, ref double acceptMin, ref double acceptMax, ref int judge) {
@@ -317,7 +317,7 @@ namespace ixneTec {
             f = u1 / u2;
             double cdp = 0.0;
             calcFDist_F_CDP(df1, df2, f, ref cdp);
-            if (idiv == 1) {
+            if (idiv == 2) {
                 calcFDist_CDP_F(df1, df2, alpha / 2.0, ref acceptMin);
                 calcFDist_CDP_F(df1, df2, 1.0 - alpha / 2.0, ref acceptMax);
                 p = 2.0 * Math.Min(cdp, 1.0 - cdp);

@@ -168,7 +168,7 @@ namespace StatToolsCS
             // 等分散の検定 of the scores, which also decides the cut points of the score distributions.
             MathStatistics mathStat = new MathStatistics();
             double variance = 0;
-            if (0 != mathStat.execFisher_Test(n1, score1, n2, score2, alpha, 1, ref m_df1, ref m_df2, ref m_fValue, ref m_pValue,
+            if (0 != mathStat.execFisher_Test(n1, score1, n2, score2, alpha, 2, ref m_df1, ref m_df2, ref m_fValue, ref m_pValue,
                                               ref m_acceptance[0], ref m_acceptance[1], ref m_judge) ||
                 0 != mathStat.calcSampleMeanVariance(n1, score1, ref m_mean1, ref variance, ref m_uvar1) ||
                 0 != mathStat.calcSampleMeanVariance(n2, score2, ref m_mean2, ref variance, ref m_uvar2) || m_uvar1 <= 1.0e-30)

@@ -171,7 +171,7 @@ namespace StatToolsCS.Tests
         {
             int df1 = 0, df2 = 0, judge = 0;
             double f = 0, p = 0, lo = 0, hi = 0;
-            st.execFisher_Test(6, A, 5, B, 0.05, 1, ref df1, ref df2, ref f, ref p, ref lo, ref hi, ref judge);
+            st.execFisher_Test(6, A, 5, B, 0.05, 2, ref df1, ref df2, ref f, ref p, ref lo, ref hi, ref judge);
             Assert.Equal(5, df1);
             Assert.Equal(4, df2);
             Assert.Equal(1.7800454, f, 6);
@@ -179,6 +179,11 @@ namespace StatToolsCS.Tests
             Assert.Equal(0.1353567, lo, 5);
             Assert.Equal(9.364471, hi, 4);
             Assert.Equal(1, judge);
+            // any other side is the right-sided test
+            st.execFisher_Test(6, A, 5, B, 0.05, 1, ref df1, ref df2, ref f, ref p, ref lo, ref hi, ref judge);
+            Assert.Equal(0.2981380, p, 6);
+            Assert.Equal(0.0, lo);
+            Assert.Equal(6.256057, hi, 5);
         }
 
         [Fact]

@@ -55,6 +55,8 @@ namespace StatToolsCS.Tests
             PasteBoth(form, "button_ExcelData1Paste", "button_ExcelData2Paste");
             UI.Click(form, "button_ExecCalc");
             Assert.Equal("1.780045", UI.Text(form, "textBoxＦValue"));
+            Assert.Equal(new[] { "0", "29.81" }, new[] { UI.Text(form, "textBoxAcceptance1"), UI.Text(form, "textBoxPValue") });
+            Assert.Equal(6.256057, double.Parse(UI.Text(form, "textBoxAcceptance2")), 5);   // one-sided: F(5, 4; 0.95)
             Assert.StartsWith("有意でない", UI.Text(form, "textBoxResult"));
             Assert.Equal(new[] { typeof(PlotDataGraphForm0), typeof(PlotDataGraphForm9), typeof(FisherDistFuncForm) },
                 Opened(form, "buttonDrawGraph1", "buttonDrawGraph2", "buttonDrawDistribution"));
