@@ -1584,10 +1584,6 @@ namespace StatToolsCS
                 MessageBox.Show("右側のデータが指定されていません");
                 return;
             }
-            // This writes (n1-1)+(n2-1) into the degrees-of-freedom box, e.g. 5 and 7 rows give
-            // 10. It replaces whatever the test wrote there, and the distribution chart later
-            // reads this box.
-            this.textBoxFreedom.Text = ((nRows1 - 1) + (nRows2 - 1)).ToString();
 
             string[] strLabel = new string[nRows1 + nRows2];
             double[] dValue = new double[nRows1 + nRows2];
@@ -1675,9 +1671,6 @@ namespace StatToolsCS
                 MessageBox.Show("右側のデータが指定されていません");
                 return;
             }
-            // Same overwrite of the degrees-of-freedom box as in buttonDrawGraph1_Click, here
-            // (n1-1)+(n2-1).
-            this.textBoxFreedom.Text = ((nRows1 - 1) + (nRows2 - 1)).ToString();
 
             galroZa.evalDouble eval = new galroZa.evalDouble();
             galroZa.evalInt evalInt = new galroZa.evalInt();

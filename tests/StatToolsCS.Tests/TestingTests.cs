@@ -40,12 +40,13 @@ namespace StatToolsCS.Tests
         public void WelchTestUsesItsOwnStatisticAndOpensItsWindows()
         {
             var form = new MeanTesting3(new Form1());
-            PasteBoth(form, "button_ExcelData1Paste", "button_ExcelData2Paste");
+            PasteBoth(form, "button_ExcelData1Paste", "button_ExcelData2Paste", Group1, Group2 + "l\t3.0\r\nm\t6.5\r\nn\t2.9\r\n");
             UI.Click(form, "button_ExecCalc");
-            Assert.Equal("9", UI.Text(form, "textBoxFreedom"));
-            Assert.Equal("3.935274", UI.Text(form, "textBoxTValue"));
+            Assert.Equal("10", UI.Text(form, "textBoxFreedom"));   // 10.18; the pooled df would be 12
+            Assert.Equal("2.641608", UI.Text(form, "textBoxTValue"));
             Assert.Equal(new[] { typeof(PlotDataGraphForm0), typeof(PlotDataGraphForm9), typeof(TDistFuncForm) },
                 Opened(form, "buttonDrawGraph1", "buttonDrawGraph2", "buttonDrawDistribution"));
+            Assert.Equal("10", UI.Text(form, "textBoxFreedom"));
         }
 
         [Fact]
