@@ -44,8 +44,8 @@ namespace StatToolsCS
                 return quantileFailed("calcKaiDist_CDP_Kai");
             }
             m_df = df;
-            // The plot maps σ² to χ² = var·n/σ², so var·n must be S.
-            m_center = S / m_n;
+            // The plot maps σ² to χ² = var·df/σ², so var·df must be S.
+            m_center = S / df;
             m_lower = S / chi2High;
             m_upper = S / chi2Low;
             this.textBoxFreedom.Text = df.ToString();
@@ -56,7 +56,7 @@ namespace StatToolsCS
         protected override GeneralDistFuncForm makeDistForm()
         {
             ChiSquareDistFuncForm pForm = new ChiSquareDistFuncForm();
-            if (pForm.makeDistData(m_df, m_center, m_n, m_alpha, m_lower, m_upper) != 0)
+            if (pForm.makeDistData(m_df, m_center, m_df, m_alpha, m_lower, m_upper) != 0)
             { return null; }
             return pForm;
         }

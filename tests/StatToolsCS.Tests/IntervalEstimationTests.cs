@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -68,8 +69,10 @@ namespace StatToolsCS.Tests
             var main = new Form1();
             var f = new IntervalEstimation4(main);
             UI.Set(f, "textBoxConfidenceLevel", "1");
-            Assert.IsType<ChiSquareDistFuncForm>(CalcAndDraw(f, 0.2632813140379552, 5.396734222534157));
+            var window = Assert.IsType<ChiSquareDistFuncForm>(CalcAndDraw(f, 0.2632813140379552, 5.396734222534157));
             Assert.Equal(0.7626786, double.Parse(UI.Text(f, "textBoxVariance")), 6);
+            var mark = typeof(GeneralDistFuncForm).GetField("m_data_meanValue", BindingFlags.Instance | BindingFlags.NonPublic);
+            Assert.Equal(0.7626786, (double)mark.GetValue(window), 6);   // the window marks the estimate shown
         }
 
         [Fact]
