@@ -261,6 +261,7 @@ namespace StatToolsCS
 
         private void InitializeComponent()
         {
+            SuspendLayout();
             button_ExecCalc = new Button { Name = "button_ExecCalc", Text = "計算", Enabled = false, Location = new Point(12, 10), Size = new Size(100, 20) };
             button_ExecCalc.Click += button_ExecCalc_Click;
             dataGridView2 = new advancedDataGridView
@@ -280,18 +281,20 @@ namespace StatToolsCS
                 AllowUserToAddRows = false, AllowUserToDeleteRows = false, BackgroundColor = SystemColors.ControlLight,
                 ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText,
             };
-            Controls.AddRange(new Control[] { button_ExecCalc, dataGridView2, button_ExcelDataPaste, checkBoxUseLabel, button_Clear, dataGridView1 });
             AutoScaleDimensions = new SizeF(6F, 12F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(640, 482);
+            Controls.AddRange(new Control[] { button_ExecCalc, dataGridView2, button_ExcelDataPaste, checkBoxUseLabel, button_Clear, dataGridView1 });
             FormBorderStyle = FormBorderStyle.FixedSingle;
             MaximizeBox = false;
+            ResumeLayout(false);
+            PerformLayout();
         }
 
         /// <summary>A button on the top row that stays disabled until a calculation succeeds.</summary>
         protected Button AddButton(string text, int x, int width, EventHandler click)
         {
-            Button button = new Button { Text = text, Enabled = false, Location = new Point(x, 10), Size = new Size(width, 20) };
+            Button button = new Button { Text = text, Enabled = false, Location = new Point(x, 10), Size = new Size(width, 23) };
             button.Click += click;
             Controls.Add(button);
             m_resultButtons.Add(button);
