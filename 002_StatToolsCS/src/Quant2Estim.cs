@@ -341,6 +341,7 @@ namespace StatToolsCS
             this.ColumnItemName.Name = "ColumnItemName";
             this.ColumnItemName.ReadOnly = true;
             this.ColumnItemName.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.ColumnItemName.Width = 100;
             this.ColumnCategoryName.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
             style6.Alignment = DataGridViewContentAlignment.MiddleLeft;
             this.ColumnCategoryName.DefaultCellStyle = style6;
@@ -348,6 +349,7 @@ namespace StatToolsCS
             this.ColumnCategoryName.HeaderText = "カテゴリ名";
             this.ColumnCategoryName.Name = "ColumnCategoryName";
             this.ColumnCategoryName.Resizable = DataGridViewTriState.True;
+            this.ColumnCategoryName.Width = 100;
             this.comboBoxValues.FormattingEnabled = true;
             this.comboBoxValues.Location = new Point(158, 0xa4);
             this.comboBoxValues.Name = "comboBoxValues";
