@@ -15,7 +15,7 @@ namespace StatToolsCS
         // Name of the known population value (σ² or μ), or null when the dialog has none.
         string m_knownName;
         // Results of the last successful calculation, which 分布描画 draws.
-        protected int m_n, m_df;
+        protected int m_df;
         protected double m_alpha, m_lower, m_upper, m_center, m_sigma;
 
         private void OwnerFormPutMessageBox(string message)
@@ -243,7 +243,6 @@ namespace StatToolsCS
             }
             // The input is α in percent and is converted to a fraction here.
             m_alpha = alpha / 100.0;
-            m_n = numData;
             if (calcInterval(numData, obsVal, sampleMean, variance, unbiasedVariance, known) != 0)
             { return; }
             log.trace(6, this.GetType().Name + "::button_ExecCalc_Click; alpha = " + m_alpha.ToString()

@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -71,8 +70,7 @@ namespace StatToolsCS.Tests
             UI.Set(f, "textBoxConfidenceLevel", "1");
             var window = Assert.IsType<ChiSquareDistFuncForm>(CalcAndDraw(f, 0.2632813140379552, 5.396734222534157));
             Assert.Equal(0.7626786, double.Parse(UI.Text(f, "textBoxVariance")), 6);
-            var mark = typeof(GeneralDistFuncForm).GetField("m_data_meanValue", BindingFlags.Instance | BindingFlags.NonPublic);
-            Assert.Equal(0.7626786, (double)mark.GetValue(window), 6);   // the window marks the estimate shown
+            Assert.Equal(0.7626786, UI.Get<double>(window, "m_data_meanValue"), 6);   // the window marks the estimate shown
         }
 
         [Fact]

@@ -16,7 +16,9 @@ namespace StatToolsCS.Tests
 
         public static T Get<T>(object owner, string field)
         {
-            FieldInfo info = owner.GetType().GetField(field, Any);
+            FieldInfo info = null;
+            for (Type type = owner.GetType(); info == null && type != null; type = type.BaseType)
+                info = type.GetField(field, Any);
             Assert(info != null, owner.GetType().Name + " has no field " + field);
             return (T)info.GetValue(owner);
         }
