@@ -49,13 +49,18 @@ namespace ixneTec {
         public unsafe void trace(int level, string message) {
             SByte* text;
             IntPtr unmanagedAddr = Marshal.StringToHGlobalAnsi(message);
-            text = ((SByte*)unmanagedAddr.ToPointer());
-            // Only the value 1 selects the timestamped call.
-            if ((this.m_timestampFlag == 1)) {
-                Module1.evdazaLibLogTmstmp(((evdazaLibLogTraceLevel)(level)), text);
+            try {
+                text = ((SByte*)unmanagedAddr.ToPointer());
+                // Only the value 1 selects the timestamped call.
+                if ((this.m_timestampFlag == 1)) {
+                    Module1.evdazaLibLogTmstmp(((evdazaLibLogTraceLevel)(level)), text);
+                }
+                else {
+                    Module1.evdazaLibLogTrace(((evdazaLibLogTraceLevel)(level)), text);
+                }
             }
-            else {
-                Module1.evdazaLibLogTrace(((evdazaLibLogTraceLevel)(level)), text);
+            finally {
+                Marshal.FreeHGlobal(unmanagedAddr);
             }
         }
         
