@@ -563,6 +563,14 @@ namespace StatToolsCS
             }
             
             this.textBoxC1C2.Visible = true;
+
+            brushG.Dispose();
+            brushR.Dispose();
+            draw_brush.Dispose();
+            Cblue.Dispose();
+            fnt.Dispose();
+            PenBlackB.Dispose();
+            gra.Dispose();
 		}
 
 
