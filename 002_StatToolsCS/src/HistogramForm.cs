@@ -333,7 +333,7 @@ namespace StatToolsCS
                     dlg.Dispose();
                     return;
                 }
-                if (value_Incl <= 0)
+                if (value_Incl <= 0 || value_Incl > value_Max - judge_value)
                 {
                     MessageBox.Show("刻み幅が不正です");
                     dlg.Dispose();
