@@ -375,6 +375,7 @@ namespace StatToolsCS
 				//
 				mean_line_strXs[ v ] = pen_startX;
 				mean_line_Ys[ v ] = pen_endY;
+				mean_line_endXs[ v ] = data_locations[i].X + (int)(elipSize*1.0/2);
 			}
 			else
 			{
@@ -395,6 +396,7 @@ namespace StatToolsCS
 					//
 					mean_line_strXs[ v ] = pen_startX;
 					mean_line_Ys[ v ] = pen_endY;
+					mean_line_endXs[ v ] = x2;
 				}
 			}
 		}
@@ -447,6 +449,13 @@ namespace StatToolsCS
 		}
 
 		Pen1.Dispose();
+		Pen2.Dispose();
+		b1.Dispose();
+		f1.Dispose();
+		Pen.Dispose();
+		brush.Dispose();
+		grayPen.Dispose();
+		grayPen2.Dispose();
 		g.Dispose();
 	}
 
