@@ -292,6 +292,7 @@ namespace StatToolsCS
                     }
                     SolidBrush brAg = new SolidBrush(AttributeDefinition.getColorByIndex(n));
                     gMae.FillEllipse(brAg, rectangle);
+                    brAg.Dispose();
 
                     // In A mode each point gets a dash-dot arrow from its A-level mean to the
                     // grand mean, drawn at the point's x.
