@@ -481,8 +481,7 @@ namespace StatToolsCS
                 }
                 if (m_EvalFlag == 1)
                 {
-                    double x = m_data_evalValues[m_X_idx];
-                    double y = m_data_evalValues[m_Y_idx];
+                    double x = m_data_evalValues[i];
                     if (m_xmin > x)
                     {
                         m_xmin = x;
@@ -490,14 +489,6 @@ namespace StatToolsCS
                     if (m_xmax < x)
                     {
                         m_xmax = x;
-                    }
-                    if (m_xmin > y)
-                    {
-                        m_xmin = y;
-                    }
-                    if (m_xmax < y)
-                    {
-                        m_xmax = y;
                     }
 
                 }
