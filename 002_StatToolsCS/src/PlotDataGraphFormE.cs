@@ -364,6 +364,13 @@ namespace StatToolsCS
                 System.Drawing.Point pnt04 = new System.Drawing.Point(nXaxis, iyp);
                 g.DrawLine(h2, pnt03, pnt04);
             }
+            b0.Dispose();
+            h0.Dispose();
+            h35.Dispose();
+            h1.Dispose();
+            h2.Dispose();
+            h3.Dispose();
+            drawFont.Dispose();
             myPen.Dispose();
             g.Dispose();
         }
