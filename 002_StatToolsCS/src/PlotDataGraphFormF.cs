@@ -370,12 +370,20 @@ namespace StatToolsCS
                     (int)((double)m_data_locations[k].Y - (double)num3 / 2.0), num3, num3);
 				SolidBrush brush3 = new SolidBrush(System.Drawing.Color.Red);
                 Gr.FillEllipse(brush3, rect);
+                brush3.Dispose();
 			}
             // The colour changes only after the axes are drawn, so the same pen draws the fitted
             // line in green.
             AxisPen.Color = System.Drawing.Color.Green;
             Gr.DrawLine(AxisPen, this.m_data_RegLine[0], m_data_RegLine[1]);
             AxisPen.Dispose();
+            brush.Dispose();
+            Font.Dispose();
+            DashPen.Dispose();
+            brush2.Dispose();
+            Font2.Dispose();
+            DashPen2.Dispose();
+            pen6.Dispose();
             Gr.Dispose();
         }
 
@@ -524,6 +532,9 @@ namespace StatToolsCS
                                     N = (int)((YMax - YMin) / YIncl) + 1;
                                     m_GDmacro.setAxisYMinMax(YMin , YMax , YIncl , N);
                                     m_GDmacro.setYMinMax(YMin , YMax);
+                                    m_AxisYmin = YMin;
+                                    m_AxisYmax = YMax;
+                                    CalcRegretLine();
                                     CalcPntLocation();
                                     panelGraph.Refresh();
                                     DrawGraph();
