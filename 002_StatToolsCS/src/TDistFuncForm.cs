@@ -127,7 +127,7 @@ namespace StatToolsCS
             //	以下が指定されていないときは、例外定数で比較する
             double exC = -10.0E+19;
 
-            // ±1e20 are the "not specified" markers. A bound beyond them selects the one-sided
+            // ±1e20 are the "not specified" markers. A bound at or beyond them selects the one-sided
             // branches below.
             double acptLftNot = exC;
             double acptRgtNot = 10.0E+19;
@@ -225,7 +225,7 @@ namespace StatToolsCS
             double[] Xlft = null;
 
             // 右外側斜線用
-            if (acptRgt_not_ > acptRgtNot)
+            if (acptRgt_not_ >= acptRgtNot)
             {
                 // 101 slots, but only 3 + 50 = 53 are filled. The counts passed to SetData carry
                 // the real length.
@@ -269,7 +269,7 @@ namespace StatToolsCS
             }
 
             // 左外側斜線用
-            else if (acptLft_not_ < acptLftNot)
+            else if (acptLft_not_ <= acptLftNot)
             {
                 X0lft = new double[101];
                 Xlft = new double[101];
