@@ -589,7 +589,7 @@ namespace StatToolsCS
 					pcsID[j] = dataGridView1[1, i].Value.ToString();
 				}
 				chkEval.setValue(dataGridView1.Columns[2].HeaderText,
-									dataGridView1[2, i].Value.ToString());
+									Convert.ToString(dataGridView1[2, i].Value));
 				if (chkEval.eval(ref pdata[j]) != 0)
 				{
 					return;
@@ -609,7 +609,7 @@ namespace StatToolsCS
 					pcsID[j] = dataGridView2[1, i].Value.ToString();
 				}
 				chkEval.setValue(dataGridView2.Columns[2].HeaderText,
-									dataGridView2[2, i].Value.ToString());
+									Convert.ToString(dataGridView2[2, i].Value));
 				if (chkEval.eval(ref pdata[j]) != 0)
 				{
 					return;
