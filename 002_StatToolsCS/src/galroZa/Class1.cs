@@ -642,9 +642,9 @@ namespace galroZa
 						int	m2 = this.clicked_row + i;
 						for( int j = 0; j < nColumn; j++ )
 						{
-							// The cast requires every source value to be a string or null; a
-							// number stored by ResetRowNo in column 0 makes this cast throw.
-							this[j,m2].Value = (string)this[j,k].Value;
+							// Values are copied as stored, whether string, number or null, such
+							// as the numbers stored by ResetRowNo in column 0.
+							this[j,m2].Value = this[j,k].Value;
 						}
 					}
 					break;
@@ -1180,6 +1180,10 @@ namespace galroZa
 			{
 				x = int.Parse( value );
 			}catch( FormatException err )
+			{
+				MessageBox.Show( err.Message, name );
+				return -1;
+			}catch( OverflowException err )
 			{
 				MessageBox.Show( err.Message, name );
 				return -1;
