@@ -1137,6 +1137,10 @@ namespace galroZa
 			{
 				MessageBox.Show( err.Message, name );
 				return -1;
+			}catch( OverflowException err )
+			{
+				MessageBox.Show( err.Message, name );
+				return -1;
 			}
 			outValue = x;
 			return 0;
