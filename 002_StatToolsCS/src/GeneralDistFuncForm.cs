@@ -381,6 +381,7 @@ namespace StatToolsCS
             {
                 SolidBrush brush2 = new SolidBrush(Color.FromArgb(242, 158, 160)); //明るいピンク
                 graphics.FillPolygon(brush2, m_shiteiKukan_XY);
+                brush2.Dispose();
             }
 
             // X軸の描画
@@ -510,6 +511,7 @@ namespace StatToolsCS
                     Rectangle rect = new Rectangle(pt2.X - 2, pt2.Y - 5, 5, 5);
                     graphics.FillEllipse(brush1, rect);
                 }
+                brush1.Dispose();
             }
             // The bar loop leaves the pen red or blue. The Y axis and grid need it black again.
             pen.Color = Color.Black;
@@ -592,6 +594,7 @@ namespace StatToolsCS
                     Rectangle rect = new Rectangle(pt.X, (point2.Y - 10), 10, 10);
                     SolidBrush brush1 = new SolidBrush(color);
                     graphics.FillEllipse(brush1, rect);
+                    brush1.Dispose();
                 }
                 else
                 {                
@@ -603,6 +606,11 @@ namespace StatToolsCS
                 }
             }
             pen.Dispose();
+            font.Dispose();
+            solidBrush.Dispose();
+            hatchBrush.Dispose();
+            pen2.Dispose();
+            font2.Dispose();
 
             graphics.Dispose();
         }

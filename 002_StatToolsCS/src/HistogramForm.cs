@@ -266,6 +266,12 @@ namespace StatToolsCS
                 iPrevY = hPixelS;
             }
             penB.Dispose();
+            brush.Dispose();
+            penBlue.Dispose();
+            brushRed.Dispose();
+            fontRed.Dispose();
+            brushB.Dispose();
+            penR.Dispose();
             grph.Dispose();
         }
         private void panelGraph_Paint(object sender, PaintEventArgs e)

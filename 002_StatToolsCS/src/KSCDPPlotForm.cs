@@ -317,6 +317,7 @@ namespace StatToolsCS
                 SolidBrush myBrush2 = new SolidBrush(Color.FromArgb(255, 0, 0));
 
                 graphics.FillEllipse(myBrush2, myElipRect);
+                myBrush2.Dispose();
             }
             else
             {
@@ -361,6 +362,11 @@ namespace StatToolsCS
             graphics.DrawString("経験分布関数", fontLabel2, myBrushLabel2, pLabel2);
 
             myPen.Dispose();
+            fontLabel.Dispose();
+            myBrushLabel.Dispose();
+            myBrush.Dispose();
+            fontLabel2.Dispose();
+            myBrushLabel2.Dispose();
             graphics.Dispose();
         }
 

@@ -196,6 +196,8 @@ namespace StatToolsCS
                         float yvalue = (float)(miny + stepy * i);
                         g.DrawString(yvalue.ToString("G"), fontStr, sb1, pointStr);
                     }
+                    fontStr.Dispose();
+                    sb1.Dispose();
                 }
 
                 Rectangle rect = new Rectangle(0, 0, elipSize, elipSize);
@@ -227,6 +229,7 @@ namespace StatToolsCS
                 Point pointE = new Point(xxx1, yyy1);
                 mypen.Color = Color.Red;
                 g.DrawLine(mypen, pointS, pointE);
+                sb.Dispose();
             }
             else if (m_graph_kind == 2)
             {
@@ -306,6 +309,8 @@ namespace StatToolsCS
                         float yvalue = (float)(miny + stepy * i);
                         g.DrawString(yvalue.ToString("F1"), fontStr, sb1, pointStr);
                     }
+                    fontStr.Dispose();
+                    sb1.Dispose();
                 }
 
                 Rectangle rect = new Rectangle(0, 0, elipSize, elipSize);
@@ -333,6 +338,7 @@ namespace StatToolsCS
                 Point pointE = new Point(xxx1, yyy1);
                 mypen.Color = Color.Red;
                 g.DrawLine(mypen, pointS, pointE);
+                sb.Dispose();
             }
             else
             {
@@ -438,6 +444,8 @@ namespace StatToolsCS
                             g.DrawString(xvalue.ToString("F1"), fontStr, sb1, pointStr);
                         }
                     }
+                    fontStr.Dispose();
+                    sb1.Dispose();
                 }
 
                 Rectangle rect = new Rectangle(0, 0, elipSize, elipSize);
@@ -490,6 +498,7 @@ namespace StatToolsCS
 
                     g.DrawLine(mypen, pointS, pointE);
                 }
+                sb.Dispose();
             }
 
             mypen.Dispose();

@@ -343,6 +343,13 @@ namespace StatToolsCS
             }
 
             axisPen.Dispose();
+            FontBrush.Dispose();
+            FontHira7.Dispose();
+            yAxisPen.Dispose();
+            FooP.Dispose();
+            pathPen.Dispose();
+            OkLinePen.Dispose();
+            NgLinePen.Dispose();
             g.Dispose();
         }
 

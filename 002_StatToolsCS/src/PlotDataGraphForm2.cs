@@ -594,6 +594,13 @@ namespace StatToolsCS
 			    }
 			}
             myPen.Dispose();
+            pen3.Dispose();
+            blueBrush.Dispose();
+            vFont.Dispose();
+            datapointPen.Dispose();
+            brushpntline.Dispose();
+            meanAllPen.Dispose();
+            meanABPen.Dispose();
 		
 			myGraph.Dispose();
 		}

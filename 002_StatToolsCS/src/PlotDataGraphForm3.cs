@@ -404,6 +404,13 @@ namespace StatToolsCS
                     this.mean_line_Ys[0,j] = this.m_GDmacro.calcY(this.data_meanB[j]);
                 }
             }
+            gridPen.Dispose();
+            brJi.Dispose();
+            fontPnt.Dispose();
+            penAg.Dispose();
+            penY.Dispose();
+            penAo.Dispose();
+            penAoDot.Dispose();
             penBx.Dispose(); gMae.Dispose();
         }
 

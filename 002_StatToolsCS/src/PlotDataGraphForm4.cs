@@ -251,11 +251,13 @@ namespace StatToolsCS
                 Rectangle rect0 = new Rectangle(m_data_locations[i, 0].X, m_data_locations[i, 0].Y, t_elipSize, t_elipSize);
                 SolidBrush brush0 = new SolidBrush(m_data_color[0]);
                 gr.FillEllipse(brush0, rect0);
+                brush0.Dispose();
 
                 // データ2
                 Rectangle rect1 = new Rectangle(m_data_locations[i, 1].X, m_data_locations[i, 1].Y, t_elipSize, t_elipSize);
                 SolidBrush brush1 = new SolidBrush(m_data_color[1]);
                 gr.FillEllipse(brush1, rect1);
+                brush1.Dispose();
 
                 // 2点間を点線　で結ぶ
                 pnt0.X = m_data_locations[i, 0].X + t_elipSize / 2;
@@ -284,6 +286,11 @@ namespace StatToolsCS
             }
 
             penAxis.Dispose();
+            brush.Dispose();
+            font1.Dispose();
+            penDot.Dispose();
+            penData1.Dispose();
+            penData2.Dispose();
             gr.Dispose();
         }
 

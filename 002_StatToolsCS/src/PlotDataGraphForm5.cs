@@ -215,6 +215,9 @@ namespace StatToolsCS
             }
 
             dotline_pen.Dispose();
+            drawFont.Dispose();
+            brush.Dispose();
+            drawBrush.Dispose();
             g.Dispose();
         }
 

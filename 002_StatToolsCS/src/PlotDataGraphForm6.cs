@@ -399,6 +399,12 @@ namespace StatToolsCS
             }
             #endregion
             pen.Dispose();
+            brush.Dispose();
+            thickpen.Dispose();
+            pen2.Dispose();
+            pengray.Dispose();
+            brush3.Dispose();
+            font.Dispose();
             g.Dispose();
         }
 

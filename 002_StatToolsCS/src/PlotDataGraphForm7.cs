@@ -215,6 +215,7 @@ namespace StatToolsCS
 				Rectangle rect=new Rectangle(m_data_location[i].X,m_data_location[i].Y,ellipse_size,ellipse_size);
 				SolidBrush brush_color=new SolidBrush(color);
 				g.FillEllipse(brush_color,rect);
+				brush_color.Dispose();
 
 				point.X=(int)(m_data_location[i].X-10);
 				point.Y=(int)(m_data_location[i].Y-10);
@@ -222,6 +223,8 @@ namespace StatToolsCS
 			}
 
 			pen.Dispose();
+			brush.Dispose();
+			font.Dispose();
 			g.Dispose();
 		}
 

@@ -695,9 +695,16 @@ namespace StatToolsCS
                 int topY = m_data_evalPoint.Y - (int)(drawRectMM / 2.0);
                 Rectangle drawRectMMM = new Rectangle(leftX, topY, (int)drawRectMM, (int)drawRectMM);
                 rGrph.DrawEllipse(evalPen, drawRectMMM);
+                evalPen.Dispose();
             }
 
             pen.Dispose();
+            blackBrush.Dispose();
+            blackPen.Dispose();
+            dashPen.Dispose();
+            zeroPen.Dispose();
+            blueBrush.Dispose();
+            font8.Dispose();
             rGrph.Dispose();
         }
 

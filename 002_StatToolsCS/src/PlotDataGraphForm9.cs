@@ -346,6 +346,11 @@ namespace StatToolsCS
             }
 
             blackpen.Dispose();
+            greypen.Dispose();
+            brush.Dispose();
+            font.Dispose();
+            pblackbrush.Dispose();
+            blackpen1.Dispose();
             myGraph.Dispose();
 
         }

@@ -543,6 +543,11 @@ namespace StatToolsCS
             }
 
             pn_axis.Dispose();
+            pn_lattice.Dispose();
+            brushA.Dispose();
+            font.Dispose();
+            blackBrush.Dispose();
+            pn_curve.Dispose();
             g.Dispose();
         }
 

@@ -249,6 +249,11 @@ namespace StatToolsCS
             }
 
             penO.Dispose();
+            colorForLetters.Dispose();
+            FontForLetters.Dispose();
+            penG.Dispose();
+            penLine.Dispose();
+            brush.Dispose();
             g.Dispose();
         }
         //--------------------------------------------------

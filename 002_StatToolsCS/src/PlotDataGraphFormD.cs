@@ -300,6 +300,11 @@ namespace StatToolsCS
             }
 
             axisPen.Dispose();
+            gdPen.Dispose();
+            text_brush.Dispose();
+            axisFont.Dispose();
+            brush.Dispose();
+            linePen.Dispose();
             g.Dispose();
         }
 
