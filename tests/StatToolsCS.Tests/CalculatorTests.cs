@@ -29,6 +29,17 @@ namespace StatToolsCS.Tests
         }
 
         [Fact]
+        public void BinomialCalculatorReportsANumberTooLargeForItsType()
+        {
+            var form = Open(m => new CalcBiNomialDistForm(m));
+            UI.Set(form, "textBoxSeikiKakuritsu", "1e400");
+            Assert.StartsWith("生起確率|", Assert.Single(UI.Messages(() => UI.Click(form, "buttonCalc"))));
+            UI.Set(form, "textBoxSeikiKakuritsu", "0.3");
+            UI.Set(form, "textBoxShikoKaisuu", "99999999999");
+            Assert.StartsWith("試行回数|", Assert.Single(UI.Messages(() => UI.Click(form, "buttonCalc"))));
+        }
+
+        [Fact]
         public void PoissonCalculatorSumsTheRangeAndDrawsIt()
         {
             var form = Open(m => new CalcPoissonDistForm(m));

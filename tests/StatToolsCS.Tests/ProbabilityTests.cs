@@ -157,6 +157,21 @@ namespace StatToolsCS.Tests
         }
 
         [Fact]
+        public void HistogramRefusesAStepWiderThanItsAxis()
+        {
+            var histogram = new HistogramForm();
+            histogram.SetData(4, new[] { 1.0, 2.0, 3.0, 4.0 });
+            var opened = UI.Closing(() => UI.Get<ToolStripMenuItem>(histogram, "setAxisParametersToolStripMenuItem").PerformClick(), f =>
+            {
+                var axis = f as SetAxisParameterDlg;
+                if (axis == null) return;
+                axis.textBoxIncl.Text = "10";
+                axis.DialogResult = DialogResult.OK;
+            });
+            Assert.Equal("|刻み幅が不正です", UI.Describe(opened[1]));
+        }
+
+        [Fact]
         public void NormalityIsRejectedWhenTheStatisticPassesTheCriticalValue()
         {
             // One low value among nine equal ones: Dmax is the D⁻ gap at 10, Φ = 0.62409 above

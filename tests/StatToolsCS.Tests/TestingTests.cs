@@ -64,6 +64,15 @@ namespace StatToolsCS.Tests
         }
 
         [Fact]
+        public void WilcoxonDataPlotReportsAnEmptyValueCellByName()
+        {
+            var form = new WilcoxonRankSumTest(new Form1());
+            PasteBoth(form, "button_ExcelData1Paste", "button_ExcelData2Paste");
+            UI.Get<DataGridView>(form, "dataGridView1")[2, 0].Value = null;
+            Assert.Equal(new[] { "|Valueが指定されていません" }, UI.Messages(() => UI.Click(form, "buttonDrawGraph1")));
+        }
+
+        [Fact]
         public void WilcoxonRankSumTestRanksTiesAndOpensItsWindows()
         {
             var form = new WilcoxonRankSumTest(new Form1());
