@@ -72,7 +72,7 @@ namespace ixneTec {
         /// <summary>
         /// evdazaLibOpenGLMacro のコンストラクタ: 全体を 0 で初期化して self を返す
         /// </summary>
-        internal static evdazaLibOpenGLMacro* aad(evdazaLibOpenGLMacro* self) {
+        internal static evdazaLibOpenGLMacro* constructOpenGLMacro(evdazaLibOpenGLMacro* self) {
             byte* b = (byte*)self;
             for (int i = 0; i < sizeof(evdazaLibOpenGLMacro); i++) {
                 b[i] = 0;
@@ -85,7 +85,7 @@ namespace ixneTec {
         /// <summary>
         /// ネイティブオブジェクトを破棄して解放する
         /// </summary>
-        private unsafe void aal() {
+        private unsafe void releaseOpenGLMacro() {
             if (m_openGL != null) {
                 Module1.delete((void*)m_openGL, 384u);
                 m_openGL = null;

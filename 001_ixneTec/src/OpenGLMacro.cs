@@ -20,7 +20,7 @@ namespace ixneTec {
             try {
                 // A null allocation skips construction and leaves m_openGL null.
                 if ((local != null)) {
-                    value = Module1.aad(local);
+                    value = Module1.constructOpenGLMacro(local);
                 }
                 else {
                     value = null;
@@ -39,7 +39,7 @@ namespace ixneTec {
         protected virtual void Dispose(bool disposing) {
             if ((disposing == true)) {
                 // Native cleanup runs only when disposing is true.
-                aal();
+                releaseOpenGLMacro();
             }
         }
         
