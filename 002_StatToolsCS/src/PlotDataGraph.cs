@@ -340,13 +340,11 @@ namespace StatToolsCS
 				// 0..mean_n-1.
 				double avg = mean_values[ data_kinds[i] ];
 				pen_endY = this.m_GDmacro.calcY( avg );
-				// Despite its name, pen_endX holds the Y pixel of the overall mean. The line runs
-				// vertically at the point's X from the group mean to the overall mean.
-				int pen_endX = meanAll_line_Y;
+				// The line runs vertically at the point's X from the group mean to the overall mean.
 
 
 				Point a = new Point( pen_startX, pen_endY );
-				Point b = new Point( pen_startX, pen_endX );
+				Point b = new Point( pen_startX, meanAll_line_Y );
 				Pen.Color = AttributeDefinition.getColorByIndex( data_kinds[i] );
 				g.DrawLine( Pen, a, b );
 			}
