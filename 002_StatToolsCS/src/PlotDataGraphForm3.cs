@@ -199,13 +199,7 @@ namespace StatToolsCS
             {
                 Width=1
             };
-            // Pen is a reference type, so penBx2 and penBx3 are penBx itself and both cap settings
-            // change penBx. Likewise gridPen2 is gridPen and gridPen3 is penBx.
-            Pen penBx2 = penBx;
-            Pen penBx3 = penBx;
-            LineCap none = LineCap.Flat;
-            penBx3.EndCap = LineCap.Flat;
-            penBx2.StartCap = none;
+            penBx.StartCap = penBx.EndCap = LineCap.Flat;
             // Pixel margin by which the axes and grid extend beyond the first and last point.
             int Xmicro = 10;
             double Yb = 0.0;
@@ -223,11 +217,7 @@ namespace StatToolsCS
             {
                 Width = 1
             };
-            Pen gridPen2 = gridPen;
-            Pen gridPen3 = penBx;
-            LineCap flat = LineCap.Flat;
-            gridPen3.EndCap = LineCap.Flat;
-            gridPen2.StartCap = flat;
+            gridPen.StartCap = LineCap.Flat;
             gridPen.DashStyle = DashStyle.Dash;
             SolidBrush brJi = new SolidBrush(Color.DarkBlue);
             Font fontPnt = new Font("MS Gothic", 8f);

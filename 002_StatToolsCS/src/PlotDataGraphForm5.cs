@@ -115,11 +115,8 @@ namespace StatToolsCS
             g = Graphics.FromHwnd(this.panelGraph.Handle);
 
             Pen dotline_pen = new Pen(Color.Gray, 1);
-            Pen linecap_change_pen = dotline_pen;
-            Pen linecap_change_pen2 = dotline_pen;
-
-            linecap_change_pen.StartCap = LineCap.Flat;
-            linecap_change_pen2.EndCap = LineCap.Flat;
+            dotline_pen.StartCap = LineCap.Flat;
+            dotline_pen.EndCap = LineCap.Flat;
             dotline_pen.DashStyle = DashStyle.Dot;
 
             double sizex, minx, maxx;

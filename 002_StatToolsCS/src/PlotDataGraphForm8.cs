@@ -543,11 +543,7 @@ namespace StatToolsCS
             // 軸の描画を行う
             Pen pen = new Pen(Color.Black, 1.0f);
             pen.Width = 1.0f;
-            // axisPen and scalePen are the same object as pen, so the caps set here also apply to
-            // pen.
-            Pen axisPen = pen;
-            axisPen.StartCap = LineCap.Flat; axisPen.EndCap = LineCap.Flat;
-            Pen scalePen = pen;
+            pen.StartCap = LineCap.Flat; pen.EndCap = LineCap.Flat;
 
             SolidBrush blackBrush = new SolidBrush(Color.Black);
             Pen blackPen = new Pen(Color.Black);

@@ -263,14 +263,7 @@ namespace StatToolsCS
             Graphics Gr = Graphics.FromHwnd(this.panelGraph.Handle);
             System.Drawing.Pen AxisPen = new System.Drawing.Pen(System.Drawing.Color.Black, 1f);
             AxisPen.Width = 1f;
-            // pen and PlotPen refer to the same object as AxisPen, so cap settings made through
-            // them change AxisPen.
-            System.Drawing.Pen pen = AxisPen;
-            System.Drawing.Pen PlotPen = AxisPen;
-            System.Drawing.Drawing2D.LineCap endCap;
-            System.Drawing.Drawing2D.LineCap startCap;
-            PlotPen.EndCap = endCap = System.Drawing.Drawing2D.LineCap.Flat;
-            pen.StartCap = startCap = endCap;
+            AxisPen.StartCap = AxisPen.EndCap = System.Drawing.Drawing2D.LineCap.Flat;
             double xMin = 0.0, xMax = 0.0, xIncl = 0.0;
             int n = 0;
             m_GDmacro.getAxisXMinMax(ref xMin, ref xMax, ref xIncl, ref n);
@@ -290,12 +283,7 @@ namespace StatToolsCS
             System.Drawing.Point ptB = new System.Drawing.Point(0, 0);
             System.Drawing.Pen DashPen = new System.Drawing.Pen(System.Drawing.Color.Gray, 1f);
             DashPen.Width = 1f;
-            System.Drawing.Pen pen2 = DashPen;
-            System.Drawing.Pen pen3 = DashPen;
-            System.Drawing.Drawing2D.LineCap startCap2;
-            System.Drawing.Drawing2D.LineCap endCap2;
-            pen3.EndCap = endCap2 = (startCap2 = System.Drawing.Drawing2D.LineCap.Flat);
-            pen2.StartCap = startCap = endCap2;
+            DashPen.StartCap = DashPen.EndCap = System.Drawing.Drawing2D.LineCap.Flat;
             DashPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
             // Grid lines run for i = 1..n-1, which skips the axis line at i = 0. Example: min 0,
             // incl 2, n 6 gives lines at 2, 4, 6, 8, 10.
@@ -325,12 +313,7 @@ namespace StatToolsCS
             System.Drawing.Point ptB2 = new System.Drawing.Point(0, 0);
             System.Drawing.Pen DashPen2 = new System.Drawing.Pen(System.Drawing.Color.Gray, 1f);
             DashPen2.Width = 1f;
-            System.Drawing.Pen pen4 = DashPen2;
-            System.Drawing.Pen pen5 = DashPen2;
-            System.Drawing.Drawing2D.LineCap startCap3;
-            System.Drawing.Drawing2D.LineCap endCap3;
-            pen5.EndCap = endCap3 = (startCap3 = System.Drawing.Drawing2D.LineCap.Flat);
-            pen4.StartCap = startCap = endCap3;
+            DashPen2.StartCap = DashPen2.EndCap = System.Drawing.Drawing2D.LineCap.Flat;
             DashPen2.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
             for (int j = 1; j < m; j++)
 			{
@@ -352,12 +335,7 @@ namespace StatToolsCS
             Gr.DrawString(m_valueNameY, Font2, brush2, (System.Drawing.PointF)ptB2);
             System.Drawing.Pen pen6 = new System.Drawing.Pen(System.Drawing.Color.Gray, 1f);
             pen6.Width = 1f;
-            System.Drawing.Pen pen7 = pen6;
-            System.Drawing.Pen pen8 = pen7;
-            System.Drawing.Drawing2D.LineCap startCap4;
-            System.Drawing.Drawing2D.LineCap endCap4;
-            pen8.EndCap = endCap4 = (startCap4 = System.Drawing.Drawing2D.LineCap.Flat);
-            pen7.StartCap = startCap4;
+            pen6.StartCap = pen6.EndCap = System.Drawing.Drawing2D.LineCap.Flat;
             pen6.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
             pen6.Color = System.Drawing.Color.Blue;
             int num3 = m_GDmacro.getElipSize();
