@@ -289,13 +289,13 @@ namespace StatToolsCS
             // incl 2, n 6 gives lines at 2, 4, 6, 8, 10.
             for (int i = 1; i < n; i++)
 			{
-                double num = xMin + xIncl * (double)i;
-                pt.X = m_GDmacro.calcX(num);
+                double xGrid = xMin + xIncl * i;
+                pt.X = m_GDmacro.calcX(xGrid);
                 pt.Y = m_GDmacro.calcY(yMin);
                 ptA.X = pt.X;
                 ptA.Y = m_GDmacro.calcY(yMax);
                 Gr.DrawLine(DashPen, pt, ptA);
-                float xVal = (float)num;
+                float xVal = (float)xGrid;
 				string xStr = xVal.ToString();
 				int size = xStr.Length;
                 // Moves the label left by 8 px per character so it ends near the grid line.
@@ -317,13 +317,13 @@ namespace StatToolsCS
             DashPen2.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
             for (int j = 1; j < m; j++)
 			{
-                double num2 = yMin + yIncl * (double)j;
+                double yGrid = yMin + yIncl * j;
                 pt2.X = m_GDmacro.calcX(xMin);
-                pt2.Y = m_GDmacro.calcY(num2);
+                pt2.Y = m_GDmacro.calcY(yGrid);
                 ptA2.X = m_GDmacro.calcX(xMax);
                 ptA2.Y = pt2.Y;
                 Gr.DrawLine(DashPen2, pt2, ptA2);
-                float yVal = (float)num2;
+                float yVal = (float)yGrid;
 				string yStr = yVal.ToString();
 				int size2 = yStr.Length;
                 ptB2.X = pt2.X - size2 * 8;
@@ -338,14 +338,14 @@ namespace StatToolsCS
             pen6.StartCap = pen6.EndCap = System.Drawing.Drawing2D.LineCap.Flat;
             pen6.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
             pen6.Color = System.Drawing.Color.Blue;
-            int num3 = m_GDmacro.getElipSize();
+            int elipSize = m_GDmacro.getElipSize();
             for (int k = 0; k < m_data_n; k++)
 			{
-                // Centres a num3-pixel circle on the point. Example: X=100, size 7 gives left =
+                // Centres an elipSize-pixel circle on the point. Example: X=100, size 7 gives left =
                 // (int)96.5 = 96.
                 Rectangle rect = new Rectangle(
-                    (int)((double)m_data_locations[k].X - (double)num3 / 2.0), 
-                    (int)((double)m_data_locations[k].Y - (double)num3 / 2.0), num3, num3);
+                    (int)(m_data_locations[k].X - elipSize / 2.0), 
+                    (int)(m_data_locations[k].Y - elipSize / 2.0), elipSize, elipSize);
 				SolidBrush brush3 = new SolidBrush(System.Drawing.Color.Red);
                 Gr.FillEllipse(brush3, rect);
                 brush3.Dispose();
