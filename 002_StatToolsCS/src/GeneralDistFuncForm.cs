@@ -406,23 +406,23 @@ namespace StatToolsCS
                 Point point31 = new Point(xStrPos, yPos + (int)(4.0 * graphicRatio));
                 Point point32 = new Point(xStrPos, yPos - (int)(4.0 * graphicRatio));
                 graphics.DrawLine(pen, point31, point32);
-                string text2 = ((float)((int)(xMin * 100.0) / 100.0)).ToString();
-                float f = font.Size;
-                int num = text2.Length;
-                float x2 = f * (float)num;
+                string label = ((float)((int)(xMin * 100.0) / 100.0)).ToString();
+                float fontSize = font.Size;
+                int labelLength = label.Length;
+                float labelWidth = fontSize * labelLength;
                 // Label width is guessed as font size × character count and halved to centre it
                 // under the tick. "12.5" at size 8 gives 32, shifted left 16 × ratio.
-                Point point33 = new Point(xStrPos - (int)(x2 / 2f * graphicRatio), yPos + (int)(24.0 * graphicRatio));
-                graphics.DrawString(text2, font, solidBrush, point33);
+                Point point33 = new Point(xStrPos - (int)(labelWidth / 2f * graphicRatio), yPos + (int)(24.0 * graphicRatio));
+                graphics.DrawString(label, font, solidBrush, point33);
 
                 Point point41 = new Point(xEndPos, yPos + (int)(4.0 * graphicRatio));
                 Point point42 = new Point(xEndPos, yPos - (int)(4.0 * graphicRatio));
                 graphics.DrawLine(pen, point41, point42);
-                text2 = ((float)((int)(xMax * 100.0) / 100.0)).ToString();
-                num = text2.Length;
-                x2 = f * (float)num;
-                Point point43 = new Point(xEndPos - (int)(x2 / 2f * graphicRatio), yPos + (int)(24.0 * graphicRatio));
-                graphics.DrawString(text2, font, solidBrush, point43);
+                label = ((float)((int)(xMax * 100.0) / 100.0)).ToString();
+                labelLength = label.Length;
+                labelWidth = fontSize * labelLength;
+                Point point43 = new Point(xEndPos - (int)(labelWidth / 2f * graphicRatio), yPos + (int)(24.0 * graphicRatio));
+                graphics.DrawString(label, font, solidBrush, point43);
             }
             else
             {
@@ -431,21 +431,21 @@ namespace StatToolsCS
                 Point point51 = new Point(m_dist_data_XY[0].X, yPos + (int)(4.0 * graphicRatio));
                 Point point52 = new Point(m_dist_data_XY[0].X, yPos - (int)(4.0 * graphicRatio));
                 graphics.DrawLine(pen, point51, point52);
-                string text3 = ((float)((int)(m_dist_data_X[0] * 100.0) / 100.0)).ToString();
-                float x3 = font.Size;
-                int num2 = text3.Length;
-                float x4 = x3 * (float)num2;
-                Point point53 = new Point(m_dist_data_XY[0].X - (int)(x4 / 2f * graphicRatio), yPos + (int)(12.0 * graphicRatio));
-                graphics.DrawString(text3, font, solidBrush, point53);
+                string label = ((float)((int)(m_dist_data_X[0] * 100.0) / 100.0)).ToString();
+                float fontSize = font.Size;
+                int labelLength = label.Length;
+                float labelWidth = fontSize * labelLength;
+                Point point53 = new Point(m_dist_data_XY[0].X - (int)(labelWidth / 2f * graphicRatio), yPos + (int)(12.0 * graphicRatio));
+                graphics.DrawString(label, font, solidBrush, point53);
 
                 // About ten ticks: one every n/10 points, at least every point. With n = 25 the
                 // step is 2. The loop stops before the last point, which gets its own tick below.
-                int num3 = (int)((double)m_dist_data_n / 10.0);
-                if (num3 < 1)
+                int tickStep = (int)(m_dist_data_n / 10.0);
+                if (tickStep < 1)
                 {
-                    num3 = 1;
+                    tickStep = 1;
                 }
-                for (int i = num3; i < m_dist_data_n - 1; i += num3)
+                for (int i = tickStep; i < m_dist_data_n - 1; i += tickStep)
                 {
                     point51.X = m_dist_data_XY[i].X;
                     point51.Y = yPos + (int)(4.0 * graphicRatio);
@@ -453,21 +453,21 @@ namespace StatToolsCS
                     point52.Y = yPos - (int)(4.0 * graphicRatio);
                     graphics.DrawLine(pen, point51, point52);
 
-                    text3 = ((float)((int)(m_dist_data_X[i] * 100.0) / 100.0)).ToString();
-                    num2 = text3.Length;
-                    x4 = x3 * (float)num2;
-                    Point point54 = new Point(m_dist_data_XY[i].X - (int)(x4 / 2f * graphicRatio), yPos + (int)(12.0 * graphicRatio));
-                    graphics.DrawString(text3, font, solidBrush, point54);
+                    label = ((float)((int)(m_dist_data_X[i] * 100.0) / 100.0)).ToString();
+                    labelLength = label.Length;
+                    labelWidth = fontSize * labelLength;
+                    Point point54 = new Point(m_dist_data_XY[i].X - (int)(labelWidth / 2f * graphicRatio), yPos + (int)(12.0 * graphicRatio));
+                    graphics.DrawString(label, font, solidBrush, point54);
                 }
 
                 Point point61 = new Point(m_dist_data_XY[m_dist_data_n - 1].X, yPos + (int)(4.0 * graphicRatio));
                 Point point62 = new Point(m_dist_data_XY[m_dist_data_n - 1].X, yPos - (int)(4.0 * graphicRatio));
                 graphics.DrawLine(pen, point61, point62);
-                text3 = ((float)((int)(m_dist_data_X[m_dist_data_n - 1] * 100.0) / 100.0)).ToString();
-                num2 = text3.Length;
-                x4 = x3 * (float)num2;
-                Point point63 = new Point(m_dist_data_XY[m_dist_data_n - 1].X - (int)(x4 / 2.0 * graphicRatio), yPos + (int)(12.0 * graphicRatio));
-                graphics.DrawString(text3, font, solidBrush, point63);
+                label = ((float)((int)(m_dist_data_X[m_dist_data_n - 1] * 100.0) / 100.0)).ToString();
+                labelLength = label.Length;
+                labelWidth = fontSize * labelLength;
+                Point point63 = new Point(m_dist_data_XY[m_dist_data_n - 1].X - (int)(labelWidth / 2.0 * graphicRatio), yPos + (int)(12.0 * graphicRatio));
+                graphics.DrawString(label, font, solidBrush, point63);
             }
 
             Point pt = default(Point);
@@ -573,11 +573,11 @@ namespace StatToolsCS
                 TextBox textBox = new TextBox();
                 textBox.Text = mText;
                 int x = m_dist_data_meanXPValue[0].X;
-                int num = m_dist_data_meanXPValue[0].Y - (int)(20.0 * graphicRatio);
+                int labelY = m_dist_data_meanXPValue[0].Y - (int)(20.0 * graphicRatio);
                 miscellaneous miscellaneous = new miscellaneous();
-                miscellaneous.CoordinateTextBox(ref textBox, x, num, panelGraph.Size.Width);
+                miscellaneous.CoordinateTextBox(ref textBox, x, labelY, panelGraph.Size.Width);
                 x = textBox.Left;
-                Point point31 = new Point(x, num);
+                Point point31 = new Point(x, labelY);
                 graphics.DrawString(mText, font, solidBrush, point31);
 
                 pt.X = m_dist_data_meanXPValue[0].X;
@@ -634,39 +634,39 @@ namespace StatToolsCS
             }
 
             miscellaneous miscellaneous = new miscellaneous();
-            double num = 1E+30;
+            double minDist2 = 1E+30;
             int x = e.X;
             int y = e.Y;
-            int num2 = -1;
+            int nearest = -1;
             textBoxData.Text = "";
             // y値の描画
             for (int i = 0; i < m_dist_data_n; i++)
             {
-                int num3 = (x - m_dist_data_XY[i].X) * (x - m_dist_data_XY[i].X) + (y - m_dist_data_XY[i].Y) * (y - m_dist_data_XY[i].Y);
+                int dist2 = (x - m_dist_data_XY[i].X) * (x - m_dist_data_XY[i].X) + (y - m_dist_data_XY[i].Y) * (y - m_dist_data_XY[i].Y);
                 // A point is hit when its squared pixel distance is at most 40, about 6 px. Strict
                 // < keeps the closest point, and on a tie the earlier index. The text is rewritten
                 // for each closer point, so the nearest one is shown last.
-                if (num3 <= 40 && num3 < num)
+                if (dist2 <= 40 && dist2 < minDist2)
                 {
-                    num2 = i;
-                    num = num3;
-                    double num4 = m_dist_data_X[i];
-                    double num5 = m_dist_data_P[i];
+                    nearest = i;
+                    minDist2 = dist2;
+                    double xValue = m_dist_data_X[i];
+                    double pValue = m_dist_data_P[i];
                     // X is truncated to three decimals, and the value is printed in exponent form.
-                    num4 = (int)(num4 * 1000.0) / 1000.0;
+                    xValue = (int)(xValue * 1000.0) / 1000.0;
                     string text = "確率密度 = ";
                     if (m_graph_type == 0)
                     {
                         text = "確率 = ";
                     }
 
-                    textBoxData.Text = "Ｘ値＝" + ((float)num4).ToString() + "\r\n" + text + ((float)num5).ToString("e");
+                    textBoxData.Text = "Ｘ値＝" + ((float)xValue).ToString() + "\r\n" + text + ((float)pValue).ToString("e");
                     miscellaneous.CoordinateTextBox(ref textBoxData, e.Location.X, e.Location.Y, panelGraph.Size.Width);
                 }
             }
             // A data-point hit takes precedence, so the axis lookup runs only when no point is
             // within range.
-            if (num2 >= 0)
+            if (nearest >= 0)
             {
                 textBoxData.Visible = true;
                 return;
@@ -690,9 +690,9 @@ namespace StatToolsCS
             {
                 // Linear map from pixels to X. With xMin 0, xMax 10, xStrPos 50 and xEndPos 350, a
                 // click at x = 200 gives 150 × 10 / 300 = 5.0.
-                double num8 = xMin + (double)(x - xStrPos) * (xMax - xMin) / (double)(xEndPos - xStrPos);
-                num8 = (int)(num8 * 100.0) / 100.0;
-                textBoxAxis.Text = ((float)num8).ToString();
+                double axisValue = xMin + (x - xStrPos) * (xMax - xMin) / (xEndPos - xStrPos);
+                axisValue = (int)(axisValue * 100.0) / 100.0;
+                textBoxAxis.Text = ((float)axisValue).ToString();
                 miscellaneous.CoordinateTextBox(ref textBoxAxis, e.Location.X, e.Location.Y, panelGraph.Size.Width);
                 textBoxAxis.Visible = true;
             }
