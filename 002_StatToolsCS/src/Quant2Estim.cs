@@ -147,16 +147,16 @@ namespace StatToolsCS
             // Disabled before validation so the plot cannot run on results from an earlier
             // selection; it is re-enabled only when the estimation returns 0.
             this.Button_DispQuantification.Enabled = false;
-            int num3 = 0;
+            int unselected = 0;
             for (int j = 0; j < this.m_ItemNumber; j++)
             {
                 if (this.dataGridView1[2, j].Value == null)
                 {
                     MessageBox.Show("要因(" + this.m_ItemHeaders[j] + ")のカテゴリが選択されていません");
-                    num3++;
+                    unselected++;
                 }
             }
-            if (num3 > 0)
+            if (unselected > 0)
             {
                 return;
             }
@@ -165,34 +165,34 @@ namespace StatToolsCS
             this.comboBoxValues.Items.Clear();
             // Dummy (0/1) vector over all categories of all items; after the loop it holds at most
             // one 1 per item.
-            int[] array = new int[this.m_CTotal];
+            int[] dummy = new int[this.m_CTotal];
             for (int k = 0; k < this.m_CTotal; k++)
             {
-                array[k] = 0;
+                dummy[k] = 0;
             }
-            for (int num7 = 0; num7 < this.m_ItemNumber; num7++)
+            for (int item = 0; item < this.m_ItemNumber; item++)
             {
-                string str = this.dataGridView1[2, num7].Value.ToString();
-                for (int num8 = 0; num8 < this.m_ItemCategoryNum[num7]; num8++)
+                string str = this.dataGridView1[2, item].Value.ToString();
+                for (int category = 0; category < this.m_ItemCategoryNum[item]; category++)
                 {
                     // The first matching name wins, so a name repeated within one item always
                     // selects its earlier category. If no name matches, that item adds no 1 to the
                     // vector.
-                    if (str == this.m_ItemCategoryName[num8, num7])
+                    if (str == this.m_ItemCategoryName[category, item])
                     {
                         // Converts the 1-based start back to a 0-based slot in the CTotal-long
                         // dummy vector; item 1, category 1 with starts 1,4,6 gives 4+1-1 = 4.
-                        int num9 = (this.m_StartIdx[num7] + num8) - 1;
-                        array[num9] = 1;
+                        int slot = (this.m_StartIdx[item] + category) - 1;
+                        dummy[slot] = 1;
                         break;
                     }
                 }
             }
             this.m_Ydatas = null;
             this.m_Ydatas = new double[this.m_calcNum];
-            int num11 =  new MathMVA().execQuantificationIIEstimation(this.m_CTotal, array, this.m_calcNum, this.m_As,
+            int iret =  new MathMVA().execQuantificationIIEstimation(this.m_CTotal, dummy, this.m_calcNum, this.m_As,
                 this.m_Ydatas);
-            if (num11 == 0)
+            if (iret == 0)
             {
                 this.comboBoxValues.Items.Clear();
                 for (int n = 0; n < this.m_calcNum; n++)
@@ -210,9 +210,9 @@ namespace StatToolsCS
             }
             else
             {
-                MessageBox.Show("mva.execQuantificationIIEstimation()がエラー. iret = " + num11.ToString());
+                MessageBox.Show("mva.execQuantificationIIEstimation()がエラー. iret = " + iret.ToString());
                 log.trace(0, "Quant2Estim::Button_ExecCalc_Click; mva.execQuantificationIIEstimation() failed iret = "+
-                    num11.ToString() + "\n");
+                    iret.ToString() + "\n");
             }
         }
 
