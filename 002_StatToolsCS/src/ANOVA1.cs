@@ -275,7 +275,7 @@ namespace StatToolsCS
         {
             put(message + "\r\n");
             MessageBox.Show(message);
-            new LOG().trace(0, message + "\n");
+            new LOG().trace((int)LOG.LogKind.ERROR_, message + "\n");
         }
 
         /// <summary>
@@ -441,14 +441,14 @@ namespace StatToolsCS
                 ssT += SS[i];
                 dfT += Df[i];
                 grid.Rows.Add(Names[i], ((float)SS[i]).ToString(), Df[i].ToString(), ((float)(SS[i] / Df[i])).ToString());
-                log.trace(6, "ANOVATable::Show; " + Names[i] + " SS=" + SS[i].ToString() + " df=" + Df[i].ToString() + "\n");
+                log.trace((int)LOG.LogKind.TRACE, "ANOVATable::Show; " + Names[i] + " SS=" + SS[i].ToString() + " df=" + Df[i].ToString() + "\n");
                 if (i < e)
                 {
                     grid[4, i].Value = ((float)F[i]).ToString();
                     grid[5, i].Value = ((float)(P[i] * 100)).ToString("G4");
                     grid[6, i].Value = ((float)FCrit[i]).ToString();
                     grid[7, i].Value = F[i] > FCrit[i] ? "有意" : "有意でない";
-                    log.trace(6, "ANOVATable::Show; F=" + F[i].ToString() + " p=" + P[i].ToString() + " Fcrit=" + FCrit[i].ToString() + "\n");
+                    log.trace((int)LOG.LogKind.TRACE, "ANOVATable::Show; F=" + F[i].ToString() + " p=" + P[i].ToString() + " Fcrit=" + FCrit[i].ToString() + "\n");
                 }
             }
             grid.Rows.Add("全体", ((float)ssT).ToString(), dfT.ToString());

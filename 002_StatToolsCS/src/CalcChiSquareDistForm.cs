@@ -36,7 +36,7 @@ namespace StatToolsCS
                 LOG log = new LOG();
                 OwnerFormPutMessageBox(err.Message + "\r\nTheoChiSquareDist.rtfが見つからない\r\n");
                 MessageBox.Show(err.Message + "\r\nTheoChiSquareDist.rtfが見つからない");
-                log.trace(1, err.Message + " TheoChiSquareDist.rtfが見つからない\n");
+                log.trace((int)LOG.LogKind.WARNING, err.Message + " TheoChiSquareDist.rtfが見つからない\n");
             }
         }
 

@@ -35,7 +35,7 @@ namespace StatToolsCS
                 LOG log = new LOG();
                 OwnerFormPutMessageBox(err.Message + "\r\nTheoFDist.rtfが見つからない\r\n");
                 MessageBox.Show(err.Message + "\r\nTheoFDist.rtfが見つからない");
-                log.trace(1, err.Message + " TheoFDist.rtfが見つからない\n");
+                log.trace((int)LOG.LogKind.WARNING, err.Message + " TheoFDist.rtfが見つからない\n");
             }
         }
 

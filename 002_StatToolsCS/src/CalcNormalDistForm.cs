@@ -41,7 +41,7 @@ namespace StatToolsCS
                 LOG log = new LOG();
                 OwnerFormPutMessageBox(err.Message + "\r\nTheoNormalDist.rtfが見つからない\r\n");
                 MessageBox.Show(err.Message + "\r\nTheoNormalDist.rtfが見つからない");
-                log.trace(1, err.Message + " TheoNormalDist.rtfが見つからない\n");
+                log.trace((int)LOG.LogKind.WARNING, err.Message + " TheoNormalDist.rtfが見つからない\n");
             }
         }
 

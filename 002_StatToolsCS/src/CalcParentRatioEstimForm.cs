@@ -27,7 +27,7 @@ namespace StatToolsCS
 				ixneTec.LOG log = new ixneTec.LOG();
 				OwnerFormPutMessageBox($"{ex.Message}\r\nTheoParentRatioEstm.rtfが見つからない\r\n");
 				MessageBox.Show($"{ex.Message}\r\nTheoParentRatioEstm.rtfが見つからない");
-				log.trace(1, $"{ex.Message} TheoParentRatioEstm.rtfが見つからない\n");
+				log.trace((int)ixneTec.LOG.LogKind.WARNING, $"{ex.Message} TheoParentRatioEstm.rtfが見つからない\n");
 			}
 		}	// END of public CalcParentRatioEstimForm(Form1)
 
@@ -76,7 +76,7 @@ namespace StatToolsCS
 			// The input is α in percent (0 to 100) and is converted to a fraction here.
 			kekka /= 100.0;
 			double p_hat = r / n;			// 標本比率
-			log.trace(6, $"CalcParentRatioEstmForm::buttonCalc_Click; p_hat = {p_hat}\n");
+			log.trace((int)ixneTec.LOG.LogKind.TRACE, $"CalcParentRatioEstmForm::buttonCalc_Click; p_hat = {p_hat}\n");
 			textBoxHyohonHiritsu.Text = (p_hat * 100).ToString("F2");
 			ixneTec.MathStatistics mathStat = new ixneTec.MathStatistics();
 			// At 30 or more samples the normal approximation is used. Only this branch enables the
@@ -88,11 +88,11 @@ namespace StatToolsCS
 				// about 1.96.
 				int errRet0 = mathStat.calcNDist_CDP_x(0.0, 1.0, 1.0 - kekka / 2.0, ref K_alph2);
 				if (errRet0 != 0) {
-					log.trace(0, $"CalcParentRatioEstmForm::buttonCalc_Click; mathStat.calcNDist_CDP_x() failed\n");
+					log.trace((int)ixneTec.LOG.LogKind.ERROR_, $"CalcParentRatioEstmForm::buttonCalc_Click; mathStat.calcNDist_CDP_x() failed\n");
 					MessageBox.Show("mathStat.calcNDist_CDP_x() failed");
 					return;
 				}
-				log.trace(6, $"CalcParentRatioEstmForm::buttonCalc_Click; K_alph2 = {K_alph2}\n");
+				log.trace((int)ixneTec.LOG.LogKind.TRACE, $"CalcParentRatioEstmForm::buttonCalc_Click; K_alph2 = {K_alph2}\n");
 				// Example: n=100, r=20 gives p_hat=0.2 and est_S=0.04, so the interval is about
 				// 12.16% to 27.84%.
 				double est_S = Math.Sqrt(p_hat * (1.0 - p_hat) / n);
@@ -109,34 +109,34 @@ namespace StatToolsCS
 			double n2 = 2.0 * n * p_hat;
 			double m1 = 2.0 * n * p_hat + 2.0;
 			double m2 = 2.0 * n * (1.0 - p_hat);
-			log.trace(6, $"CalcParentRatioEstmForm::buttonCalc_Click; n1 = {n1}\n");
-			log.trace(6, $"CalcParentRatioEstmForm::buttonCalc_Click; n2 = {n2}\n");
-			log.trace(6, $"CalcParentRatioEstmForm::buttonCalc_Click; m1 = {m1}\n");
-			log.trace(6, $"CalcParentRatioEstmForm::buttonCalc_Click; m2 = {m2}\n");
+			log.trace((int)ixneTec.LOG.LogKind.TRACE, $"CalcParentRatioEstmForm::buttonCalc_Click; n1 = {n1}\n");
+			log.trace((int)ixneTec.LOG.LogKind.TRACE, $"CalcParentRatioEstmForm::buttonCalc_Click; n2 = {n2}\n");
+			log.trace((int)ixneTec.LOG.LogKind.TRACE, $"CalcParentRatioEstmForm::buttonCalc_Click; m1 = {m1}\n");
+			log.trace((int)ixneTec.LOG.LogKind.TRACE, $"CalcParentRatioEstmForm::buttonCalc_Click; m2 = {m2}\n");
 			double Fn = 0;
 			// The (int) casts truncate toward zero, so any fractional part of the degrees of
 			// freedom is dropped.
 			int errRet1 = mathStat.calcFDist_CDP_F((int)n1, (int)n2, 1.0 - kekka / 2.0, ref Fn);
 			if(errRet1 != 0) {
-				log.trace(0, $"CalcParentRatioEstmForm::buttonCalc_Click; mathStat.calcFDist_CDP_F() failed\n");
+				log.trace((int)ixneTec.LOG.LogKind.ERROR_, $"CalcParentRatioEstmForm::buttonCalc_Click; mathStat.calcFDist_CDP_F() failed\n");
 				MessageBox.Show("mathStat.calcFDist_CDP_F() failed");
 				return;
 			}
-			log.trace(6, $"CalcParentRatioEstmForm::buttonCalc_Click; Fn = {Fn}\n");
+			log.trace((int)ixneTec.LOG.LogKind.TRACE, $"CalcParentRatioEstmForm::buttonCalc_Click; Fn = {Fn}\n");
 			double Fm = 0;
 			int errRet2 = mathStat.calcFDist_CDP_F((int)m1, (int)m2, 1.0 - kekka / 2.0, ref Fm);
 			if (errRet2 != 0) {
-				log.trace(0, $"CalcParentRatioEstmForm::buttonCalc_Click; mathStat.calcFDist_CDP_F() failed\n");
+				log.trace((int)ixneTec.LOG.LogKind.ERROR_, $"CalcParentRatioEstmForm::buttonCalc_Click; mathStat.calcFDist_CDP_F() failed\n");
 				MessageBox.Show("mathStat.calcFDist_CDP_F() failed");
 				return;
 			}
-			log.trace(6, $"CalcParentRatioEstmForm::buttonCalc_Click; Fm = {Fm}\n");
+			log.trace((int)ixneTec.LOG.LogKind.TRACE, $"CalcParentRatioEstmForm::buttonCalc_Click; Fm = {Fm}\n");
 			// Lower limit from Fn and upper limit from Fm. Because r < n is enforced above, m2 is
 			// always positive.
 			double val1 = n2 / (n1 * Fn + n2);
 			double val2 = m1 * Fm / (m1 * Fm + m2);
-			log.trace(6, $"CalcParentRatioEstmForm::buttonCalc_Click; val1 = {val1}\n");
-			log.trace(6, $"CalcParentRatioEstmForm::buttonCalc_Click; val2 = {val2}\n");
+			log.trace((int)ixneTec.LOG.LogKind.TRACE, $"CalcParentRatioEstmForm::buttonCalc_Click; val1 = {val1}\n");
+			log.trace((int)ixneTec.LOG.LogKind.TRACE, $"CalcParentRatioEstmForm::buttonCalc_Click; val2 = {val2}\n");
 			textBoxRatio1.Text = (val1 * 100).ToString("F2");
 			textBoxRatio2.Text = (val2 * 100).ToString("F2");
 			// The plot uses the normal approximation, so it is offered only after the n >= 30
@@ -201,7 +201,7 @@ namespace StatToolsCS
 				ixneTec.LOG log = new ixneTec.LOG();
 				OwnerFormPutMessageBox($"{path}が見つからない\r\n");
 				MessageBox.Show($"{path}が見つからない");
-				log.trace(1, $"{path}が見つからない\n");
+				log.trace((int)ixneTec.LOG.LogKind.WARNING, $"{path}が見つからない\n");
 			}
 		}	// END of private void ButtonTheorem_Click(object, EventArgs)
 	}	// END of public partial class CalcParentRatioEstimForm : Form

@@ -45,7 +45,7 @@ namespace StatToolsCS
                 LOG log = new LOG();
                 OwnerFormPutMessageBox(ex.Message + "\r\nTheoPoissonDist.rtfが見つからない\r\n");
                 MessageBox.Show(ex.Message + "\r\nTheoPoissonDist.rtfが見つからない");
-                log.trace(1, ex.Message + " TheoPoissonDist.rtfが見つからない\n");
+                log.trace((int)LOG.LogKind.WARNING, ex.Message + " TheoPoissonDist.rtfが見つからない\n");
 
             }
         }

@@ -32,7 +32,7 @@ namespace StatToolsCS
                 ixneTec.LOG log = new ixneTec.LOG();
                 OwnerFormPutMessageBox($"{ex.Message}\r\nTheoSampleSizeEstm.rtfが見つからない\r\n");
                 MessageBox.Show($"{ex.Message}\r\nTheoSampleSizeEstm.rtfが見つからない");
-                log.trace(1, $"{ex.Message} TheoSampleSizeEstm.rtfが見つからない\n");
+                log.trace((int)ixneTec.LOG.LogKind.WARNING, $"{ex.Message} TheoSampleSizeEstm.rtfが見つからない\n");
             }
         }
 
@@ -72,11 +72,11 @@ namespace StatToolsCS
             double K_alph2 = 0;
             ixneTec.MathStatistics mathStat = new ixneTec.MathStatistics();
             if (mathStat.calcNDist_CDP_x(0.0, 1.0, 1.0 - alpha / 2.0, ref K_alph2) != 0) {
-                log.trace(0, "CalcSampleSizeEstimForm::buttonCalc_Click; mathStat.calcNDist_CDP_x() failed\n");
+                log.trace((int)ixneTec.LOG.LogKind.ERROR_, "CalcSampleSizeEstimForm::buttonCalc_Click; mathStat.calcNDist_CDP_x() failed\n");
                 MessageBox.Show("mathStat.calcNDist_CDP_x() failed");
                 return;
             }
-            log.trace(6, $"CalcSampleSizeEstimForm::buttonCalc_Click; K_alph2 = {K_alph2}\n");
+            log.trace((int)ixneTec.LOG.LogKind.TRACE, $"CalcSampleSizeEstimForm::buttonCalc_Click; K_alph2 = {K_alph2}\n");
             // Example: α=5%, e=3%, p=50% gives 1.95996²·0.25/0.0009 = 1067.07, so 1068.
             double n = Math.Ceiling(K_alph2 * K_alph2 * ratio * (1.0 - ratio) / (error * error));
             textBoxSampleSize.Text = n.ToString();

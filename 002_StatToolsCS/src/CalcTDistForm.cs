@@ -41,7 +41,7 @@ namespace StatToolsCS
                 LOG log = new LOG();
                 OwnerFormPutMessageBox(err.Message + "\r\nTheoTDist.rtfが見つからない\r\n");
                 MessageBox.Show(err.Message + "\r\nTheoTDist.rtfが見つからない");
-                log.trace(1, err.Message + " TheoTDist.rtfが見つからない\n");
+                log.trace((int)LOG.LogKind.WARNING, err.Message + " TheoTDist.rtfが見つからない\n");
             }
         }
 

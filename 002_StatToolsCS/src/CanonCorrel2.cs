@@ -93,7 +93,7 @@ namespace StatToolsCS
                 ShowError("データが正しく設定されていません");
                 return;
             }
-            log.trace(6, "CanonCorrel2::button_ExecCalc_Click;nData = " + nData.ToString() + ", pData = " + pData.ToString() + ", qData = " + qData.ToString() + "\n");
+            log.trace((int)LOG.LogKind.TRACE, "CanonCorrel2::button_ExecCalc_Click;nData = " + nData.ToString() + ", pData = " + pData.ToString() + ", qData = " + qData.ToString() + "\n");
             if (nData != nData2)
             {
                 ShowError("第１変数群(" + nData.ToString() + "件)と第２変数群(" + nData2.ToString() + "件)のデータ件数が一致しません");
@@ -115,7 +115,7 @@ namespace StatToolsCS
             if (iret != 0)
             {
                 ShowError("mva.execCanonicalCorrelationAnalysis()がエラー(相関行列が特異など). iret = " + iret.ToString());
-                log.trace(0, "CanonCorrel2::button_ExecCalc_Click; mva.execCanonicalCorrelationAnalysis() failed\n");
+                log.trace((int)LOG.LogKind.ERROR_, "CanonCorrel2::button_ExecCalc_Click; mva.execCanonicalCorrelationAnalysis() failed\n");
                 return;
             }
 
@@ -133,7 +133,7 @@ namespace StatToolsCS
                 chi2[k] = CanonDiscAnal.F(chi);
                 df[k] = ((pData - k) * (qData - k)).ToString();
                 pValue[k] = ((float)((1.0 - cdp) * 100)).ToString("G4");
-                log.trace(6, "CanonCorrel2::button_ExecCalc_Click; canCorrel[" + k.ToString() + "]=" + canCorrel[k].ToString() + ", chi2=" + chi.ToString() + "\n");
+                log.trace((int)LOG.LogKind.TRACE, "CanonCorrel2::button_ExecCalc_Click; canCorrel[" + k.ToString() + "]=" + canCorrel[k].ToString() + ", chi2=" + chi.ToString() + "\n");
             }
 
             string[] headers = new string[2 + r];

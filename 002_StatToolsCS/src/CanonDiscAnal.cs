@@ -240,7 +240,7 @@ namespace StatToolsCS
                 groupIndex[i] = names.IndexOf(groupLabel[i]);
             }
             int groupNum = names.Count;
-            log.trace(6, "CanonDiscAnal::button_ExecCalc_Click;nData = " + nData.ToString() + ", mData = " + mData.ToString() + ", groupNum = " + groupNum.ToString() + "\n");
+            log.trace((int)LOG.LogKind.TRACE, "CanonDiscAnal::button_ExecCalc_Click;nData = " + nData.ToString() + ", mData = " + mData.ToString() + ", groupNum = " + groupNum.ToString() + "\n");
             if (groupNum < 2)
             {
                 ShowError("群が１つしかありません.２つ以上の群のデータが必要です");
@@ -264,14 +264,14 @@ namespace StatToolsCS
             if (iret != 0)
             {
                 ShowError("mva.execCanonicalDiscriminantAnalysis()がエラー(群内変動行列が特異など). iret = " + iret.ToString());
-                log.trace(0, "CanonDiscAnal::button_ExecCalc_Click; mva.execCanonicalDiscriminantAnalysis() failed\n");
+                log.trace((int)LOG.LogKind.ERROR_, "CanonDiscAnal::button_ExecCalc_Click; mva.execCanonicalDiscriminantAnalysis() failed\n");
                 return;
             }
             for (int k = 0; k < calcNum; k++)
             {
-                log.trace(6, "CanonDiscAnal::button_ExecCalc_Click; eigenVals[" + k.ToString() + "]=" + eigenVals[k].ToString() + "\n");
+                log.trace((int)LOG.LogKind.TRACE, "CanonDiscAnal::button_ExecCalc_Click; eigenVals[" + k.ToString() + "]=" + eigenVals[k].ToString() + "\n");
             }
-            log.trace(6, "CanonDiscAnal::button_ExecCalc_Click; wilksLambda=" + wilksLambda.ToString() + "\n");
+            log.trace((int)LOG.LogKind.TRACE, "CanonDiscAnal::button_ExecCalc_Click; wilksLambda=" + wilksLambda.ToString() + "\n");
 
             int[] predicted = new int[nData];
             int[,] hits = new int[groupNum, groupNum];

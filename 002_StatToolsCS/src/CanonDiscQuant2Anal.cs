@@ -42,9 +42,9 @@ namespace StatToolsCS
             }
             for (int k = 0; k < calcNum; k++)
             {
-                log.trace(6, "CanonDiscQuant2Anal::button_ExecCalc_Click; eigenVals[" + k.ToString() + "]=" + eigenVals[k].ToString() + "\n");
+                log.trace((int)LOG.LogKind.TRACE, "CanonDiscQuant2Anal::button_ExecCalc_Click; eigenVals[" + k.ToString() + "]=" + eigenVals[k].ToString() + "\n");
             }
-            log.trace(6, "CanonDiscQuant2Anal::button_ExecCalc_Click; wilksLambda=" + m_wilksLambda.ToString() + "\n");
+            log.trace((int)LOG.LogKind.TRACE, "CanonDiscQuant2Anal::button_ExecCalc_Click; wilksLambda=" + m_wilksLambda.ToString() + "\n");
             double sum = 0.0, tmpSum = 0.0;
             string[] correl = new string[calcNum], ratio = new string[calcNum], cumulative = new string[calcNum];
             for (int k = 0; k < calcNum; k++)

@@ -22,7 +22,7 @@ namespace StatToolsCS
             LOG log = new LOG();
 
             int degreeOfFreedom = dFree;
-            log.trace(6, "ChiSquareDistFuncForm::makeDistData; degreeOfFreedom = " + degreeOfFreedom.ToString() + "\n");
+            log.trace((int)LOG.LogKind.TRACE, "ChiSquareDistFuncForm::makeDistData; degreeOfFreedom = " + degreeOfFreedom.ToString() + "\n");
 
             double alpha = alp;                // (両側)有意水準
             double acceptLeft = acptLft;       // 受容範囲左端
@@ -33,12 +33,12 @@ namespace StatToolsCS
             if (degreeOfFreedom == 0 || alpha == 0 || (acceptLeft < 0 && acceptRight < 0))
             {
                 MessageBox.Show("描画用パラメータが不十分");
-                log.trace(0, "ChiSquareDistFuncForm::makeDistData; 描画用パラメータが不十分 \n");
-                log.trace(0, "ChiSquareDistFuncForm::makeDistData; degreeOfFreedom = " + degreeOfFreedom.ToString() + "\n");
-                log.trace(0, "ChiSquareDistFuncForm::makeDistData; alpha = " + alpha.ToString() + "\n");
-                log.trace(0, "ChiSquareDistFuncForm::makeDistData; acceptLeft = " + acceptLeft.ToString() + "\n");
-                log.trace(0, "ChiSquareDistFuncForm::makeDistData; acceptRight = " + acceptRight.ToString() + "\n");
-                log.trace(0, "ChiSquareDistFuncForm::makeDistData; TValue = " + TValue.ToString() + "\n");
+                log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; 描画用パラメータが不十分 \n");
+                log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; degreeOfFreedom = " + degreeOfFreedom.ToString() + "\n");
+                log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; alpha = " + alpha.ToString() + "\n");
+                log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; acceptLeft = " + acceptLeft.ToString() + "\n");
+                log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; acceptRight = " + acceptRight.ToString() + "\n");
+                log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; TValue = " + TValue.ToString() + "\n");
                 return -1;
             }
 
@@ -59,7 +59,7 @@ namespace StatToolsCS
             // falls to 1% of its height at acceptRight.
             if (math.calcKaiDist_CDP_Kai(degreeOfFreedom, 0.999, ref kaiMax) != 0)
             {
-                log.trace(0, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_CDP_Kai() failed. \n");
+                log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_CDP_Kai() failed. \n");
                 MessageBox.Show("MathStatistics::calcKaiDist_CDP_Kai() failed.");
                 return -1;
             }
@@ -70,7 +70,7 @@ namespace StatToolsCS
                 double pValue1 = 0.0;
                 if (math.calcKaiDist_Kai_P(degreeOfFreedom, acceptRight, ref pValue1) != 0)
                 {
-                    log.trace(0, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
+                    log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
                     MessageBox.Show("MathStatistics::calcKaiDist_Kai_P() failed.");
                     return -1;
                 }
@@ -81,7 +81,7 @@ namespace StatToolsCS
                 double pValue2 = 0.0;
                 if (math.calcKaiDist_Kai_P(degreeOfFreedom, kwari, ref pValue2) != 0)
                 {
-                    log.trace(0, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
+                    log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
                     MessageBox.Show("MathStatistics::calcKaiDist_Kai_P() failed.");
                     return -1;
                 }
@@ -96,7 +96,7 @@ namespace StatToolsCS
                         kwari = (kwari + kaiMax) / 2.0;
                         if (math.calcKaiDist_Kai_P(degreeOfFreedom, kwari, ref pValue2) != 0)
                         {
-                            log.trace(0, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
+                            log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
                             MessageBox.Show("MathStatistics::calcKaiDist_Kai_P() failed.");
                             return -1;
                         }
@@ -118,7 +118,7 @@ namespace StatToolsCS
                         kwari = (acceptRight + kaiMax) / 2.0;
                         if (math.calcKaiDist_Kai_P(degreeOfFreedom, kwari, ref pValue2) != 0)
                         {
-                            log.trace(0, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
+                            log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
                             MessageBox.Show("MathStatistics::calcKaiDist_Kai_P() failed.");
                             return -1;
                         }
@@ -129,7 +129,7 @@ namespace StatToolsCS
                     }
                 }
             }
-            log.trace(6, "ChiSquareDistFuncForm::makeDistData; kaimin = " + kaiMin.ToString() + ", kaimax = " + kaiMax.ToString() + "\n");
+            log.trace((int)LOG.LogKind.TRACE, "ChiSquareDistFuncForm::makeDistData; kaimin = " + kaiMin.ToString() + ", kaimax = " + kaiMax.ToString() + "\n");
 
             // 通常グラフを作る。
             int maxDataCount = 201;
@@ -143,7 +143,7 @@ namespace StatToolsCS
                 double Raw_kai = kaiMin + (kaiMax-kaiMin)/(maxDataCount-1) * i;
                 if (math.calcKaiDist_Kai_P(degreeOfFreedom, Raw_kai, ref pValue) != 0)
                 {
-                    log.trace(0, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
+                    log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
                     MessageBox.Show("MathStatistics::calcKaiDist_Kai_P() failed.");
                     return -1;
                 }
@@ -160,7 +160,7 @@ namespace StatToolsCS
                 double width = curveX[i] - curveX[i - 1];
                 ppp = ppp + width * curveY[i];
             }
-            log.trace(6, "ChiSquareDistFuncForm::makeDistData; ppp = " + ppp.ToString() + "\n");
+            log.trace((int)LOG.LogKind.TRACE, "ChiSquareDistFuncForm::makeDistData; ppp = " + ppp.ToString() + "\n");
 
 
             // T値のデータを作る。
@@ -174,7 +174,7 @@ namespace StatToolsCS
             double pValueOfTValue = 0.0;
             if (math.calcKaiDist_Kai_P(degreeOfFreedom, TValue, ref pValueOfTValue) != 0)
             {
-                log.trace(0, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
+                log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
                 MessageBox.Show("MathStatistics::calcKaiDist_Kai_P() failed.");
                 return -1;
             }
@@ -193,7 +193,7 @@ namespace StatToolsCS
             // already has its copy in TValueLineY[1].
             if (math.calcKaiDist_Kai_P(degreeOfFreedom, acceptRight, ref pValueOfTValue) != 0)
             {
-                log.trace(0, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
+                log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
                 MessageBox.Show("MathStatistics::calcKaiDist_Kai_P() failed.");
                 return -1;
             }
@@ -225,7 +225,7 @@ namespace StatToolsCS
                 double kaiii = acceptRight + (kaiMax - acceptRight) / 50.0 * ix;
                 if (math.calcKaiDist_Kai_P(degreeOfFreedom, kaiii, ref kaiaa) != 0)
                 {
-                    log.trace(0, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
+                    log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
                     MessageBox.Show("MathStatistics::calcKaiDist_Kai_P() failed.");
                     return -1;
                 }
@@ -274,7 +274,7 @@ namespace StatToolsCS
             double kaiMax = 0.0;
             if (math.calcKaiDist_CDP_Kai(degreeOfFreedom, 0.999, ref kaiMax) != 0)
             {
-                log.trace(0, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_CDP_Kai() failed. \n");
+                log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_CDP_Kai() failed. \n");
                 MessageBox.Show("MathStatistics::calcKaiDist_CDP_Kai() failed.");
                 return -1;
             }
@@ -292,7 +292,7 @@ namespace StatToolsCS
                 MessageBox.Show("最大値が不正\r\n最大値を " + kaiMax.ToString() + " に設定します");
                 chi2_max = kaiMax;
             }
-            log.trace(6, "ChiSquareDistFuncForm::makeDistData; kaimin = " + kaiMin.ToString() + ", kaimax = " + kaiMax.ToString() + "\n");
+            log.trace((int)LOG.LogKind.TRACE, "ChiSquareDistFuncForm::makeDistData; kaimin = " + kaiMin.ToString() + ", kaimax = " + kaiMax.ToString() + "\n");
 
 
             // 通常グラフを作る。
@@ -305,7 +305,7 @@ namespace StatToolsCS
                 double kai = kaiMin + (kaiMax - kaiMin) / (maxDataCount - 1) * i;
                 if (math.calcKaiDist_Kai_P(degreeOfFreedom, kai, ref pValue) != 0)
                 {
-                    log.trace(0, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
+                    log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
                     MessageBox.Show("MathStatistics::calcKaiDist_Kai_P() failed.");
                     return -1;
                 }
@@ -322,7 +322,7 @@ namespace StatToolsCS
                 double width = curveX[i] - curveX[i - 1];
                 ppp = ppp + width * curveY[i] ;
             }
-            log.trace(6, "ChiSquareDistFuncForm::makeDistData; ppp = " + ppp.ToString() + "\n");
+            log.trace((int)LOG.LogKind.TRACE, "ChiSquareDistFuncForm::makeDistData; ppp = " + ppp.ToString() + "\n");
 
             // 受容範囲の表示
             int shadeCount  = 0;
@@ -347,7 +347,7 @@ namespace StatToolsCS
                 double pValue = 0.0;
                 if (math.calcKaiDist_Kai_P(degreeOfFreedom, chi2_max, ref pValue) != 0)
                 {
-                    log.trace(0, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
+                    log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
                     MessageBox.Show("MathStatistics::calcKaiDist_Kai_P() failed.");
                     return -1;
                 }
@@ -361,7 +361,7 @@ namespace StatToolsCS
                     double kai = chi2_max + (chi2_min - chi2_max) / 50.0 * i;
                     if (math.calcKaiDist_Kai_P(degreeOfFreedom, kai, ref pValue) != 0)
                     {
-                        log.trace(0, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
+                        log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
                         MessageBox.Show("MathStatistics::calcKaiDist_Kai_P() failed.");
                         return -1;
                     }
@@ -409,7 +409,7 @@ namespace StatToolsCS
             // round.
             if (math.calcKaiDist_CDP_Kai(freedom, 0.0, ref kaiMin) != 0)
             {
-                log.trace(0, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_CDP_Kai() failed. \n");
+                log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_CDP_Kai() failed. \n");
                 MessageBox.Show("MathStatistics::calcKaiDist_CDP_Kai() failed.");
                 return -1;
             }
@@ -417,7 +417,7 @@ namespace StatToolsCS
             double kaiMax = 0.0;
             if (math.calcKaiDist_CDP_Kai(freedom, 1.0, ref kaiMax) != 0)
             {
-                log.trace(0, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_CDP_Kai() failed. \n");
+                log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_CDP_Kai() failed. \n");
                 MessageBox.Show("MathStatistics::calcKaiDist_CDP_Kai() failed.");
                 return -1;
             }
@@ -438,7 +438,7 @@ namespace StatToolsCS
             // var.
             if (math.calcKaiDist_Kai_P(freedom, (double)nn, ref PP) != 0)
             {
-                log.trace(0, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
+                log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
                 MessageBox.Show("MathStatistics::calcKaiDist_Kai_P() failed.");
                 return -1;
             }
@@ -453,7 +453,7 @@ namespace StatToolsCS
             double PP2 = 0.0;
             if (math.calcKaiDist_Kai_P(freedom, kai2, ref PP2) != 0)
             {
-                log.trace(0, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
+                log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
                 MessageBox.Show("MathStatistics::calcKaiDist_Kai_P() failed.");
                 return -1;
             }
@@ -467,7 +467,7 @@ namespace StatToolsCS
                     kai2 = var * nn / kai1_pair;
                     if (math.calcKaiDist_Kai_P(freedom, kai2, ref PP2) != 0)
                     {
-                        log.trace(0, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
+                        log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
                         MessageBox.Show("MathStatistics::calcKaiDist_Kai_P() failed.");
                         return -1;
                     }
@@ -489,14 +489,14 @@ namespace StatToolsCS
                     kai2 = var * nn / kai1_pair;
                     if (math.calcKaiDist_Kai_P(freedom, kai2, ref PP2) != 0)
                     {
-                        log.trace(0, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
+                        log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
                         MessageBox.Show("MathStatistics::calcKaiDist_Kai_P() failed.");
                         return -1;
                     }
                     if (PP2 > PP) break;
                 }
             }
-            log.trace(6, "ChiSquareDistFuncForm::makeDistData; sig2min = " + sig2min.ToString() + ", sig2max = " + sig2max.ToString() + "\n");
+            log.trace((int)LOG.LogKind.TRACE, "ChiSquareDistFuncForm::makeDistData; sig2min = " + sig2min.ToString() + ", sig2max = " + sig2max.ToString() + "\n");
 
 
 
@@ -514,7 +514,7 @@ namespace StatToolsCS
                 double Pcurv = 0.0;
                 if (math.calcKaiDist_Kai_P(freedom, kaicurv, ref Pcurv) != 0)
                 {
-                    log.trace(0, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
+                    log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
                     MessageBox.Show("MathStatistics::calcKaiDist_Kai_P() failed.");
                     return -1;
                 }
@@ -531,7 +531,7 @@ namespace StatToolsCS
                 double width = curveX[i] - curveX[i - 1];
                 ppp = ppp + width * curveY[i];
             }
-            log.trace(6, "ChiSquareDistFuncForm::makeDistData; Ptotal = " + ppp.ToString() + "\n");
+            log.trace((int)LOG.LogKind.TRACE, "ChiSquareDistFuncForm::makeDistData; Ptotal = " + ppp.ToString() + "\n");
 
 
             // で、ずっと正規化してきたわけだが・・・・
@@ -552,7 +552,7 @@ namespace StatToolsCS
                 double width = curveX[i] - curveX[i - 1];
                 pp = pp + width * curveY[i] ;
             }
-            log.trace(6, "ChiSquareDistFuncForm::makeDistData; ppp = " + pp.ToString() + "\n");
+            log.trace((int)LOG.LogKind.TRACE, "ChiSquareDistFuncForm::makeDistData; ppp = " + pp.ToString() + "\n");
 
 
 
@@ -568,7 +568,7 @@ namespace StatToolsCS
             double PValueOfVValue = 0.0;
             if (math.calcKaiDist_Kai_P(freedom, (double)nn, ref PValueOfVValue) != 0)
             {
-                log.trace(0, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
+                log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
                 MessageBox.Show("MathStatistics::calcKaiDist_Kai_P() failed.");
                 return -1;
             }
@@ -610,7 +610,7 @@ namespace StatToolsCS
             double kai4 = var * nn / ConfIntvLeft;
             if (math.calcKaiDist_Kai_P(freedom, kai4, ref PP2) != 0)
             {
-                log.trace(0, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
+                log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
                 MessageBox.Show("MathStatistics::calcKaiDist_Kai_P() failed.");
                 return -1;
             }
@@ -626,7 +626,7 @@ namespace StatToolsCS
                 double P = 0.0;
                 if (math.calcKaiDist_Kai_P(freedom, kai, ref P) != 0)
                 {
-                    log.trace(0, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
+                    log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
                     MessageBox.Show("MathStatistics::calcKaiDist_Kai_P() failed.");
                     return -1;
                 }
@@ -654,7 +654,7 @@ namespace StatToolsCS
             double kai5 = var * nn / ConfIntvRigt;
             if (math.calcKaiDist_Kai_P(freedom, kai5, ref PP2) != 0)
             {
-                log.trace(0, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
+                log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
                 MessageBox.Show("MathStatistics::calcKaiDist_Kai_P() failed.");
                 return -1;
             }
@@ -671,7 +671,7 @@ namespace StatToolsCS
                 double P = 0.0;
                 if (math.calcKaiDist_Kai_P(freedom, kai, ref P) != 0)
                 {
-                    log.trace(0, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
+                    log.trace((int)LOG.LogKind.ERROR_, "ChiSquareDistFuncForm::makeDistData; math.calcKaiDist_Kai_P() failed. \n");
                     MessageBox.Show("MathStatistics::calcKaiDist_Kai_P() failed.");
                     return -1;
                 }

@@ -107,7 +107,7 @@ namespace StatToolsCS
             }
             covariance /= numData - 1;
             double r = covariance / Math.Sqrt(unbiasedVarianceX * unbiasedVarianceY);
-            log.trace(6, "CorrelCoef::button_ExecCalc_Click; n = " + numData.ToString() + ", r = " + r.ToString() + "\n");
+            log.trace((int)ixneTec.LOG.LogKind.TRACE, "CorrelCoef::button_ExecCalc_Click; n = " + numData.ToString() + ", r = " + r.ToString() + "\n");
 
             this.textBoxNumData.Text = numData.ToString();
             this.textBoxMeanX.Text = ((float)meanX).ToString();

@@ -110,7 +110,7 @@ namespace StatToolsCS
                         covariance += (gridData[i * nData + k] - mean[i]) * (gridData[j * nData + k] - mean[j]);
                     }
                     double r = covariance / (nData - 1) / Math.Sqrt(unbiasedVariance[i] * unbiasedVariance[j]);
-                    log.trace(6, "CorrelMatrix::button_ExecCalc_Click; R[" + i.ToString() + "][" + j.ToString() + "] = " + r.ToString() + "\n");
+                    log.trace((int)ixneTec.LOG.LogKind.TRACE, "CorrelMatrix::button_ExecCalc_Click; R[" + i.ToString() + "][" + j.ToString() + "] = " + r.ToString() + "\n");
                     dataGridView2[j + 2, i].Value = ((float)r).ToString();
                 }
             }

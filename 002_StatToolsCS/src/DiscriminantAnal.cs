@@ -126,7 +126,7 @@ namespace StatToolsCS
                 ShowError("データが正しく設定されていません");
                 return;
             }
-            log.trace(6, "DiscriminantAnal::button_ExecCalc_Click;n1 = " + n1.ToString() + ", n2 = " + n2.ToString() + ", m1 = " + m1.ToString() + ", m2 = " + m2.ToString() + "\n");
+            log.trace((int)LOG.LogKind.TRACE, "DiscriminantAnal::button_ExecCalc_Click;n1 = " + n1.ToString() + ", n2 = " + n2.ToString() + ", m1 = " + m1.ToString() + ", m2 = " + m2.ToString() + "\n");
             if (m1 != m2)
             {
                 ShowError("第１群(" + m1.ToString() + "変数)と第２群(" + m2.ToString() + "変数)の変数の数が一致しません");
@@ -160,10 +160,10 @@ namespace StatToolsCS
             if (iret != 0)
             {
                 ShowError("mva.execDiscriminantAnalysis()がエラー(分散共分散行列が特異など). iret = " + iret.ToString());
-                log.trace(0, "DiscriminantAnal::button_ExecCalc_Click; mva.execDiscriminantAnalysis() failed\n");
+                log.trace((int)LOG.LogKind.ERROR_, "DiscriminantAnal::button_ExecCalc_Click; mva.execDiscriminantAnalysis() failed\n");
                 return;
             }
-            log.trace(6, "DiscriminantAnal::button_ExecCalc_Click; mahalanobisD2=" + d2.ToString() + "\n");
+            log.trace((int)LOG.LogKind.TRACE, "DiscriminantAnal::button_ExecCalc_Click; mahalanobisD2=" + d2.ToString() + "\n");
 
             // 等分散の検定 of the scores, which also decides the cut points of the score distributions.
             MathStatistics mathStat = new MathStatistics();
@@ -174,7 +174,7 @@ namespace StatToolsCS
                 0 != mathStat.calcSampleMeanVariance(n2, score2, ref m_mean2, ref variance, ref m_uvar2) || m_uvar1 <= 1.0e-30)
             {
                 ShowError("判別得点の分散が０で等分散の検定ができません");
-                log.trace(0, "DiscriminantAnal::button_ExecCalc_Click; mathStat.execFisher_Test() failed\n");
+                log.trace((int)LOG.LogKind.ERROR_, "DiscriminantAnal::button_ExecCalc_Click; mathStat.execFisher_Test() failed\n");
                 return;
             }
             double miss = 0.0;

@@ -53,9 +53,9 @@ namespace StatToolsCS
 					  ref double ffmax) {		// (戻値) 描画範囲最大値
 			// log
 			ixneTec.LOG log = new ixneTec.LOG();
-			log.trace(6, "FisherDistFuncForm::calcFminFmax;(0) degreeOfFreedom1 = " + degreeOfFreedom1.ToString() + "\n");
-			log.trace(6, "FisherDistFuncForm::calcFminFmax;(0) degreeOfFreedom2 = " + degreeOfFreedom2.ToString() + "\n");
-			log.trace(6, "FisherDistFuncForm::calcFminFmax;(0) Pthe = " + Pthe.ToString() + "\n");
+			log.trace((int)ixneTec.LOG.LogKind.TRACE, "FisherDistFuncForm::calcFminFmax;(0) degreeOfFreedom1 = " + degreeOfFreedom1.ToString() + "\n");
+			log.trace((int)ixneTec.LOG.LogKind.TRACE, "FisherDistFuncForm::calcFminFmax;(0) degreeOfFreedom2 = " + degreeOfFreedom2.ToString() + "\n");
+			log.trace((int)ixneTec.LOG.LogKind.TRACE, "FisherDistFuncForm::calcFminFmax;(0) Pthe = " + Pthe.ToString() + "\n");
 
 			// 変数宣言
 			ixneTec.MathStatistics math = new ixneTec.MathStatistics();
@@ -69,13 +69,13 @@ namespace StatToolsCS
 			int iret = math.calcFDist_CDP_F(degreeOfFreedom1, degreeOfFreedom2, 1 /* この場所はこれで大丈夫　大きい値でOK alp */, ref ffmax);
 			if (iret != 0) {
 				// log
-				log.trace( 0, "FisherDistFuncForm::calcFminFmax;(10) math.calcFDist_CDP_F() failed.\n");
+				log.trace( (int)ixneTec.LOG.LogKind.ERROR_, "FisherDistFuncForm::calcFminFmax;(10) math.calcFDist_CDP_F() failed.\n");
 				// メッセージ
 				System.Windows.Forms.MessageBox.Show("MathStatistics::calcFDist_CDP_F() failed.");
 				return -1;
 			}
 			// log
-			log.trace( 6, "FisherDistFuncForm::calcFminFmax;(10) ffmax = " + ffmax.ToString() + "\n");
+			log.trace( (int)ixneTec.LOG.LogKind.TRACE, "FisherDistFuncForm::calcFminFmax;(10) ffmax = " + ffmax.ToString() + "\n");
 			
 			// ffmin, ffmax の初期値を求める。最初はこれで試す
 			double ffmaxStart = ffmax;
@@ -83,7 +83,7 @@ namespace StatToolsCS
 			// which way the search goes.
 			double ffmid = ffmax / 2;
 			
-			log.trace( 6, "FisherDistFuncForm::calcFminFmax;(20) ffmid = " + ffmid.ToString() + "\n");
+			log.trace( (int)ixneTec.LOG.LogKind.TRACE, "FisherDistFuncForm::calcFminFmax;(20) ffmid = " + ffmid.ToString() + "\n");
 
 
 			double PFmid = 0;
@@ -97,13 +97,13 @@ namespace StatToolsCS
 				return -1;
 			}
 			// log
-			log.trace( 6, "FisherDistFuncForm::calcFminFmax;(30) P = " + PFmid.ToString() + "\n");
+			log.trace( (int)ixneTec.LOG.LogKind.TRACE, "FisherDistFuncForm::calcFminFmax;(30) P = " + PFmid.ToString() + "\n");
 
 			// Fmax の範囲を決める
 			if (PFmid < 0) {
 				// log
-				log.trace( 6, "FisherDistFuncForm::calcFminFmax;(31) ffmin = " + ffmin.ToString() + "\n");
-				log.trace( 6, "FisherDistFuncForm::calcFminFmax;(31) ffmax = " + ffmax.ToString() + "\n");
+				log.trace( (int)ixneTec.LOG.LogKind.TRACE, "FisherDistFuncForm::calcFminFmax;(31) ffmin = " + ffmin.ToString() + "\n");
+				log.trace( (int)ixneTec.LOG.LogKind.TRACE, "FisherDistFuncForm::calcFminFmax;(31) ffmax = " + ffmax.ToString() + "\n");
 			} 
 			//--- Fmin, Fmax の場所によっては状況が分からない場合がある。
 			// （たとえば、Fmin が分布の何十倍も大きいとか。その場合はもう少し工夫しないと
@@ -207,8 +207,8 @@ namespace StatToolsCS
 			ixneTec.MathStatistics math = new ixneTec.MathStatistics();
 			double ffmin = 0;
 			double ffmax = 0;
-			log.trace( 6, "FisherDistFuncForm::makeDistData; (0) acceptLeft = " + acceptLeft.ToString() + "\n");
-			log.trace( 6, "FisherDistFuncForm::makeDistData; (0) acceptRight = " + acceptRight.ToString() + "\n");
+			log.trace( (int)ixneTec.LOG.LogKind.TRACE, "FisherDistFuncForm::makeDistData; (0) acceptLeft = " + acceptLeft.ToString() + "\n");
+			log.trace( (int)ixneTec.LOG.LogKind.TRACE, "FisherDistFuncForm::makeDistData; (0) acceptRight = " + acceptRight.ToString() + "\n");
 
 			// With a statistic above 1, the range threshold comes from acceptRight halved;
 			// otherwise from the statistic's own value divided by 100, so a small statistic gets a
@@ -219,7 +219,7 @@ namespace StatToolsCS
 				iret = math.calcFDist_F_P(degreeOfFreedom1, degreeOfFreedom2, acceptRight, ref PP);
 				if (iret != 0) {
 					// log
-					log.trace( 0, "FisherDistFuncForm::makeDistData;(5) 計算条件が不十分で MathStatistics::calcFDist_F_P() が失敗してます\n");
+					log.trace( (int)ixneTec.LOG.LogKind.ERROR_, "FisherDistFuncForm::makeDistData;(5) 計算条件が不十分で MathStatistics::calcFDist_F_P() が失敗してます\n");
 					// メッセージ
 					System.Windows.Forms.MessageBox.Show("計算条件が不十分で MathStatistics::calcFDist_F_P() が失敗してます");
 					// 失敗終了
@@ -230,7 +230,7 @@ namespace StatToolsCS
 				iret = calcFminFmax(degreeOfFreedom1, degreeOfFreedom2, PP / 2, ref ffmin, ref ffmax);
 				if (iret != 0) {
 					// log
-					log.trace( 0, "FisherDistFuncForm::makeDistData;(10) calcFminFmax() failed\n");
+					log.trace( (int)ixneTec.LOG.LogKind.ERROR_, "FisherDistFuncForm::makeDistData;(10) calcFminFmax() failed\n");
 					// メッセージ
 					System.Windows.Forms.MessageBox.Show("calcFminFmax() failed.");
 					// 失敗終了
@@ -242,7 +242,7 @@ namespace StatToolsCS
 				iret = math.calcFDist_F_P(degreeOfFreedom1, degreeOfFreedom2, FV, ref PP);
 				if (iret != 0) {
 					// log
-					log.trace( 0, "FisherDistFuncForm::makeDistData;(5) 計算条件が不十分で MathStatistics::calcFDist_F_P() が失敗してます\n");
+					log.trace( (int)ixneTec.LOG.LogKind.ERROR_, "FisherDistFuncForm::makeDistData;(5) 計算条件が不十分で MathStatistics::calcFDist_F_P() が失敗してます\n");
 					// メッセージ
 					System.Windows.Forms.MessageBox.Show("計算条件が不十分で MathStatistics::calcFDist_F_P() が失敗してます");
 					// 失敗終了
@@ -253,7 +253,7 @@ namespace StatToolsCS
 				iret = calcFminFmax(degreeOfFreedom1, degreeOfFreedom2, PP / 100, ref ffmin, ref ffmax);
 				if (iret != 0) {
 					// log
-					log.trace( 0, "FisherDistFuncForm::makeDistData;(10) calcFminFmax() failed\n");
+					log.trace( (int)ixneTec.LOG.LogKind.ERROR_, "FisherDistFuncForm::makeDistData;(10) calcFminFmax() failed\n");
 					// メッセージ
 					System.Windows.Forms.MessageBox.Show("calcFminFmax() failed.");
 					// 失敗終了
@@ -296,7 +296,7 @@ namespace StatToolsCS
 				double width = ff[i] - ff[i-1];
 				area += width * pp[i];
 			}
-			log.trace( 6, "FisherDistFuncForm::makeDistData; ppp = " + area.ToString() + "\n");
+			log.trace( (int)ixneTec.LOG.LogKind.TRACE, "FisherDistFuncForm::makeDistData; ppp = " + area.ToString() + "\n");
 
 
 			
@@ -510,13 +510,13 @@ namespace StatToolsCS
 			iret = calcFminFmax(degreeOfFreedom1, degreeOfFreedom2, 0.02, ref ffmin, ref ffmax);
 			if (iret != 0) {
 				// log
-				log.trace( 0, "FisherDistFuncForm::makeDistData;(10) calcFminFmax() failed.\n");
+				log.trace( (int)ixneTec.LOG.LogKind.ERROR_, "FisherDistFuncForm::makeDistData;(10) calcFminFmax() failed.\n");
 				// メッセージ
 				System.Windows.Forms.MessageBox.Show("MathStatistics::calcFminFmax() failed.");
 				// 失敗終了
 				return -1;
 			}
-			log.trace( 6, "FisherDistFuncForm::makeDistData;(20) ffmin = " + ffmin.ToString() + ",  ffmax = " + ffmax.ToString() + "\n");
+			log.trace( (int)ixneTec.LOG.LogKind.TRACE, "FisherDistFuncForm::makeDistData;(20) ffmin = " + ffmin.ToString() + ",  ffmax = " + ffmax.ToString() + "\n");
 
 
 			int distNum = 201;   // 最終的に求めるポイント数
@@ -557,7 +557,7 @@ namespace StatToolsCS
 				double width = ff[i] - ff[i-1];
 				area += width * pp[i];
 			}
-			log.trace( 6, "FisherDistFuncForm::makeDistData; ppp = " + area.ToString() + "\n");
+			log.trace( (int)ixneTec.LOG.LogKind.TRACE, "FisherDistFuncForm::makeDistData; ppp = " + area.ToString() + "\n");
 
 			// データを描画フォームに渡す
 			this.SetData("Ｆ分布", "自由度１：" + dFree1.ToString() + "\r\n自由度２：" + dFree2.ToString(), distNum, ff, pp, 0, null, null);
@@ -602,7 +602,7 @@ namespace StatToolsCS
 			iret = calcFminFmax(degreeOfFreedom1, degreeOfFreedom2, 0.02, ref ffmin,ref ffmax);
 			if (iret != 0) {
 				// log
-				log.trace( 0, "FisherDistFuncForm::makeDistData;(10) calcFminFmax() failed.\n");
+				log.trace( (int)ixneTec.LOG.LogKind.ERROR_, "FisherDistFuncForm::makeDistData;(10) calcFminFmax() failed.\n");
 				// メッセージ
 				System.Windows.Forms.MessageBox.Show("MathStatistics::calcFminFmax() failed.");
 				// 失敗終了
@@ -645,7 +645,7 @@ namespace StatToolsCS
 				double width = ff[i] - ff[i-1];
 				area += width * pp[i];
 			}
-			log.trace( 6, "FisherDistFuncForm::makeDistData; ppp = " + area.ToString() + "\n");
+			log.trace( (int)ixneTec.LOG.LogKind.TRACE, "FisherDistFuncForm::makeDistData; ppp = " + area.ToString() + "\n");
 
 
 			// 廻りを示す採択域点列データ

@@ -404,7 +404,7 @@ namespace StatToolsCS
             // in use.
             if(dimnum<=0)
             {
-                log.trace(0,"GDmacro.setMdimNum; dimnum<= 0\n");
+                log.trace((int)LOG.LogKind.ERROR_,"GDmacro.setMdimNum; dimnum<= 0\n");
                 return;
             }
             m_Dnum=dimnum;
@@ -427,13 +427,13 @@ namespace StatToolsCS
             // returns without any change when either is invalid.
             if(m_Dnum<=0)
             {
-                log.trace(0,
+                log.trace((int)LOG.LogKind.ERROR_,
                 "GDmacro.setMdimMinMaxAxisMixMax; m_Dnum <= 0\n");
                 return;
             }
             if(idx<0 || idx>=(m_Dnum))
             {
-                log.trace(0,
+                log.trace((int)LOG.LogKind.ERROR_,
                 "GDmacro.setMdimMinMaxAxisMixMax; idx("+idx.ToString()+") < 0 || idx > m_Dnum("+
                           m_Dnum.ToString()+")\n");
                 return;
@@ -462,12 +462,12 @@ namespace StatToolsCS
 
             if(m_Dnum<=0)
             {
-                log.trace(0,"GDmacro.setMdimMinMax_Manual; m_Dnum <= 0\n");
+                log.trace((int)LOG.LogKind.ERROR_,"GDmacro.setMdimMinMax_Manual; m_Dnum <= 0\n");
                 return;
             }
             if(idx<0 || idx >= (m_Dnum))
             {
-                log.trace(0,
+                log.trace((int)LOG.LogKind.ERROR_,
                 "GDmacro.setMdimMinMax_Manual; idx("+idx.ToString()+") < 0 || idx > m_Dnum("+
                           m_Dnum.ToString()+")\n");
                 return;
@@ -484,12 +484,12 @@ namespace StatToolsCS
             LOG log = new LOG();
             if(m_Dnum<=0)
             {
-                log.trace(0,"GDmacro.setMdimAxisMixMax_Manual; m_Dnum <= 0\n");
+                log.trace((int)LOG.LogKind.ERROR_,"GDmacro.setMdimAxisMixMax_Manual; m_Dnum <= 0\n");
                 return;
             }
             if(idx<0 || idx >= (m_Dnum))
             {
-                log.trace(0,
+                log.trace((int)LOG.LogKind.ERROR_,
                 "GDmacro.setMdimAxisMixMax_Manual; idx("+idx.ToString()+") < 0 || idx > m_Dnum("+
                           m_Dnum.ToString()+")\n");
                 return;
@@ -506,12 +506,12 @@ namespace StatToolsCS
             LOG log = new LOG();
             if(m_Dnum<=0)
             {
-                log.trace(0,"GDmacro.setMdimMinMax; m_Dnum <= 0\n");
+                log.trace((int)LOG.LogKind.ERROR_,"GDmacro.setMdimMinMax; m_Dnum <= 0\n");
                 return;
             }
             if(idx<0 || idx >= (m_Dnum))
             {
-                log.trace(0,
+                log.trace((int)LOG.LogKind.ERROR_,
                 "GDmacro.setMdimMinMax; idx("+idx.ToString()+") < 0 || idx > m_Dnum("+
                           m_Dnum.ToString()+")\n");
                 return;
@@ -528,13 +528,13 @@ namespace StatToolsCS
             LOG log = new LOG();
             if(m_Dnum<=0)
             {
-                log.trace(0,
+                log.trace((int)LOG.LogKind.ERROR_,
                 "GDmacro.getMdimMinMaxAxisMixMax; m_Dnum <= 0\n");
                 return;
             }
             if(idx<0 || idx >= (m_Dnum))
             {
-                log.trace(0,
+                log.trace((int)LOG.LogKind.ERROR_,
                 "GDmacro.getMdimMinMaxAxisMixMax; idx("+idx.ToString()+") < 0 || idx > m_Dnum("+
                           m_Dnum.ToString()+")\n");
                 return;
@@ -554,12 +554,12 @@ namespace StatToolsCS
             LOG log = new LOG();
             if(m_Dnum<=0)
             {
-                log.trace(0,"GDmacro.getMdimMinMax; m_Dnum <= 0\n");
+                log.trace((int)LOG.LogKind.ERROR_,"GDmacro.getMdimMinMax; m_Dnum <= 0\n");
                 return;
             }
             if(idx<0 || idx >= (m_Dnum))
             {
-                log.trace(0,
+                log.trace((int)LOG.LogKind.ERROR_,
                 "GDmacro.getMdimMinMax; idx("+idx.ToString()+") < 0 || idx > m_Dnum("+
                           m_Dnum.ToString()+")\n");
                 return;
@@ -574,12 +574,12 @@ namespace StatToolsCS
 
             if(m_Dnum<=0)
             {
-                log.trace(0,"GDmacro.setMdimAxisToX; m_Dnum <= 0\n");
+                log.trace((int)LOG.LogKind.ERROR_,"GDmacro.setMdimAxisToX; m_Dnum <= 0\n");
                 return;
             }
             if(idx<0 || idx >= (m_Dnum))
             {
-                log.trace(0,
+                log.trace((int)LOG.LogKind.ERROR_,
                 "GDmacro.setMdimAxisToX; idx("+idx.ToString()+") < 0 || idx > m_Dnum("+
                           m_Dnum.ToString()+")\n");
                 return;
@@ -593,13 +593,13 @@ namespace StatToolsCS
             m_AxisXmax=m_AxisDmaxs[idx];
             m_InclX=m_InclDs[idx];
             m_NdX=m_NdXs[idx];
-            log.trace(6,"GDmacro.setMdimAxisToX;m_Xmin="+m_Xmin.ToString()+"\n");
-            log.trace(6,"GDmacro.setMdimAxisToX;m_Xmax="+m_Xmax.ToString()+"\n");
-            log.trace(6,"GDmacro.setMdimAxisToX;m_AxisXmin="+m_AxisXmin.ToString()+"\n");
-            log.trace(6,"GDmacro.setMdimAxisToX;m_AxisXmax="+m_AxisXmax.ToString()+"\n");
+            log.trace((int)LOG.LogKind.TRACE,"GDmacro.setMdimAxisToX;m_Xmin="+m_Xmin.ToString()+"\n");
+            log.trace((int)LOG.LogKind.TRACE,"GDmacro.setMdimAxisToX;m_Xmax="+m_Xmax.ToString()+"\n");
+            log.trace((int)LOG.LogKind.TRACE,"GDmacro.setMdimAxisToX;m_AxisXmin="+m_AxisXmin.ToString()+"\n");
+            log.trace((int)LOG.LogKind.TRACE,"GDmacro.setMdimAxisToX;m_AxisXmax="+m_AxisXmax.ToString()+"\n");
 
-            log.trace(6,"GDmacro.setMdimAxisToX;m_HLeng_Pixel = "+m_HLeng_Pixel.ToString()+"\n");
-            log.trace(6, "GDmacro.setMdimAxisToX;m_VLeng_Pixel = " + m_VLeng_Pixel.ToString() + "\n");
+            log.trace((int)LOG.LogKind.TRACE,"GDmacro.setMdimAxisToX;m_HLeng_Pixel = "+m_HLeng_Pixel.ToString()+"\n");
+            log.trace((int)LOG.LogKind.TRACE, "GDmacro.setMdimAxisToX;m_VLeng_Pixel = " + m_VLeng_Pixel.ToString() + "\n");
 
 
 
@@ -611,12 +611,12 @@ namespace StatToolsCS
 
             if(m_Dnum<=0)
             {
-                log.trace(0,"GDmacro.setMdimAxisToY; m_Dnum <= 0\n");
+                log.trace((int)LOG.LogKind.ERROR_,"GDmacro.setMdimAxisToY; m_Dnum <= 0\n");
                 return;
             }
             if(idx<0 || idx >= (m_Dnum))
             {
-                log.trace(0,
+                log.trace((int)LOG.LogKind.ERROR_,
                 "GDmacro.setMdimAxisToY; idx("+idx.ToString()+") < 0 || idx > m_Dnum("+
                           m_Dnum.ToString()+")\n");
                 return;

@@ -324,7 +324,7 @@ namespace StatToolsCS
 
             m_Kmin = Kmin;
             m_Kmax = Kmax;
-            LOG.trace(6, "m_Kmin = " + m_Kmin.ToString() + ", m_Kmax = " + m_Kmax.ToString() + "\n");
+            LOG.trace((int)LOG.LogKind.TRACE, "m_Kmin = " + m_Kmin.ToString() + ", m_Kmax = " + m_Kmax.ToString() + "\n");
         }
 
         private void GeneralDistFuncForm_Load(object sender, EventArgs e)

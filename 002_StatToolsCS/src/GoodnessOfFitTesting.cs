@@ -79,7 +79,7 @@ namespace StatToolsCS
             for (int i = 0; i < numData; i++)
             {
                 double expectedCount = sumObserved * expected[i] / sumExpected;
-                log.trace(6, "GoodnessOfFitTesting::button_ExecCalc_Click; E[" + i.ToString() + "] = " + expectedCount.ToString() + "\n");
+                log.trace((int)ixneTec.LOG.LogKind.TRACE, "GoodnessOfFitTesting::button_ExecCalc_Click; E[" + i.ToString() + "] = " + expectedCount.ToString() + "\n");
                 chi2 += (observed[i] - expectedCount) * (observed[i] - expectedCount) / expectedCount;
             }
             ShowTestResult(numData - 1, significanceLevel, chi2, "観測度数は期待度数に適合する");
@@ -201,7 +201,7 @@ namespace StatToolsCS
                 ixneTec.LOG log = new ixneTec.LOG();
                 OwnerFormPutMessageBox("mathStat.calcKaiDist() failed\r\n");
                 MessageBox.Show("mathStat.calcKaiDist() failed");
-                log.trace(0, GetType().Name + "::ShowTestResult; mathStat.calcKaiDist() failed\n");
+                log.trace((int)ixneTec.LOG.LogKind.ERROR_, GetType().Name + "::ShowTestResult; mathStat.calcKaiDist() failed\n");
                 return;
             }
             this.textBoxFreedom.Text = freedom.ToString();

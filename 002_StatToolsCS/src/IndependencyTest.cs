@@ -59,7 +59,7 @@ namespace StatToolsCS
                 MessageBox.Show("データが正しく設定されていません");
                 return;
             }
-            log.trace(6, "IndependencyTest::button_ExecCalc_Click; nRow = " + nRow.ToString() + ", nCol = " + nCol.ToString() + "\n");
+            log.trace((int)ixneTec.LOG.LogKind.TRACE, "IndependencyTest::button_ExecCalc_Click; nRow = " + nRow.ToString() + ", nCol = " + nCol.ToString() + "\n");
             double significanceLevel = 0;
             if (!ReadSignificanceLevel(ref significanceLevel)) { return; }
 

@@ -245,7 +245,7 @@ namespace StatToolsCS
             m_alpha = alpha / 100.0;
             if (calcInterval(numData, obsVal, sampleMean, variance, unbiasedVariance, known) != 0)
             { return; }
-            log.trace(6, this.GetType().Name + "::button_ExecCalc_Click; alpha = " + m_alpha.ToString()
+            log.trace((int)ixneTec.LOG.LogKind.TRACE, this.GetType().Name + "::button_ExecCalc_Click; alpha = " + m_alpha.ToString()
                          + ", lower = " + m_lower.ToString() + ", upper = " + m_upper.ToString() + "\n");
             this.textBoxInterval1.Text = ((float)m_lower).ToString();
             this.textBoxInterval2.Text = ((float)m_upper).ToString();
@@ -279,7 +279,7 @@ namespace StatToolsCS
 
         protected int quantileFailed(string name)
         {
-            new ixneTec.LOG().trace(0, this.GetType().Name + "::calcInterval; mathStat." + name + "() failed\n");
+            new ixneTec.LOG().trace((int)ixneTec.LOG.LogKind.ERROR_, this.GetType().Name + "::calcInterval; mathStat." + name + "() failed\n");
             MessageBox.Show("mathStat." + name + "() failed");
             return -1;
         }

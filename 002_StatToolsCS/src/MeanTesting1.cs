@@ -129,7 +129,7 @@ namespace StatToolsCS
         {
             log(message + "\r\n");
             MessageBox.Show(message);
-            new ixneTec.LOG().trace(0, message + "\n");
+            new ixneTec.LOG().trace((int)ixneTec.LOG.LogKind.ERROR_, message + "\n");
         }
 
         /// <summary>galroZa.evalDouble, which has shown its message when it returns false.</summary>
@@ -307,7 +307,7 @@ namespace StatToolsCS
             {
                 mathStat.calcTDist_CDP_t(freedom, 1 - alpha, ref acceptanceMax);
             }
-            new ixneTec.LOG().trace(6, "ShowTTest; side = " + side + ", df = " + freedom + ", t = " + tValue + ", p = " + pValue
+            new ixneTec.LOG().trace((int)ixneTec.LOG.LogKind.TRACE, "ShowTTest; side = " + side + ", df = " + freedom + ", t = " + tValue + ", p = " + pValue
                                        + ", acceptance = (" + acceptanceMin + ", " + acceptanceMax + ")\n");
             box[0].Text = freedom.ToString();
             box[1].Text = ((float)tValue).ToString();

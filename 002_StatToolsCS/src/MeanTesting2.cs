@@ -501,7 +501,7 @@ namespace StatToolsCS
             if (this.radioButtonLeftSide.Checked) sideMethod = -1;
             else if (this.radioButtonRightSide.Checked) sideMethod = 1;
 
-            log.trace(6, "MeanTesting2::button_ExecCalc_Click; method = " + sideMethod.ToString() + "\n");
+            log.trace((int)ixneTec.LOG.LogKind.TRACE, "MeanTesting2::button_ExecCalc_Click; method = " + sideMethod.ToString() + "\n");
 
             int freedom = 0;
             double tValue = 0, pValue = 0, acceptanceMin = 0, acceptanceMax = 0;
@@ -792,7 +792,7 @@ namespace StatToolsCS
                 ixneTec.LOG pLog = new ixneTec.LOG();
                 OwnerFormPutMessageBox(yamlPath + "が見つからない\r\n");
                 MessageBox.Show(yamlPath + "が見つからない");
-                pLog.trace(1, yamlPath + "が見つからない\n");
+                pLog.trace((int)ixneTec.LOG.LogKind.WARNING, yamlPath + "が見つからない\n");
             }
         }
 
@@ -809,7 +809,7 @@ namespace StatToolsCS
                 ixneTec.LOG pLog = new ixneTec.LOG();
                 OwnerFormPutMessageBox(yamlPath + "が見つからない\r\n");
                 MessageBox.Show(yamlPath + "が見つからない");
-                pLog.trace(1, yamlPath + "が見つからない\n");
+                pLog.trace((int)ixneTec.LOG.LogKind.WARNING, yamlPath + "が見つからない\n");
             }
         }
 
@@ -826,7 +826,7 @@ namespace StatToolsCS
                 ixneTec.LOG pLog = new ixneTec.LOG();
                 OwnerFormPutMessageBox(yamlPath + "が見つからない\r\n");
                 MessageBox.Show(yamlPath + "が見つからない");
-                pLog.trace(1, yamlPath + "が見つからない\n");
+                pLog.trace((int)ixneTec.LOG.LogKind.WARNING, yamlPath + "が見つからない\n");
             }
         }
     }

@@ -1486,7 +1486,7 @@ namespace StatToolsCS
             }
 
             // Trace level 6 logs the chosen tail method.
-            log.trace(6, "MeanTesting3::button_ExecCalc_Click; method = " + i_method.ToString() + "\n");
+            log.trace((int)LOG.LogKind.TRACE, "MeanTesting3::button_ExecCalc_Click; method = " + i_method.ToString() + "\n");
 
 
             // WelchのT検定の実行: 等分散を仮定しないで、平均値の有意差のT検定結果を求める
@@ -1833,7 +1833,7 @@ namespace StatToolsCS
                 OwnerFormPutMessageBox(strFile + "が見つからない\r\n");
                 MessageBox.Show(strFile + "が見つからない");
                 // Trace level 1 records the missing file in the log as well as on screen.
-                log.trace(1, strFile + "が見つからない\n");
+                log.trace((int)LOG.LogKind.WARNING, strFile + "が見つからない\n");
             }
         }
 
@@ -1853,7 +1853,7 @@ namespace StatToolsCS
                 ixneTec.LOG log = new ixneTec.LOG();
                 OwnerFormPutMessageBox(strFile + "が見つからない\r\n");
                 MessageBox.Show(strFile + "が見つからない");
-                log.trace(1, strFile + "が見つからない\n");
+                log.trace((int)LOG.LogKind.WARNING, strFile + "が見つからない\n");
             }
         }
 
@@ -1873,7 +1873,7 @@ namespace StatToolsCS
                 ixneTec.LOG log = new ixneTec.LOG();
                 OwnerFormPutMessageBox(strFile + "が見つからない\r\n");
                 MessageBox.Show(strFile + "が見つからない");
-                log.trace(1, strFile + "が見つからない\n");
+                log.trace((int)LOG.LogKind.WARNING, strFile + "が見つからない\n");
             }
         }
     }

@@ -27,7 +27,7 @@ namespace StatToolsCS
             // to the user instead of being plotted.
             if (sigma < 1.0e-30)
             {
-                cLog.trace(1, "標準偏差がほぼ 0\n");
+                cLog.trace((int)LOG.LogKind.WARNING, "標準偏差がほぼ 0\n");
                 MessageBox.Show("標準偏差が 0 なので　表示できません");
                 return -1;
             }
@@ -141,7 +141,7 @@ namespace StatToolsCS
             LOG cLog = new LOG();
             if (sigma < 1.0e-30)
             {
-                cLog.trace(1, "標準偏差がほぼ 0\n");
+                cLog.trace((int)LOG.LogKind.WARNING, "標準偏差がほぼ 0\n");
                 MessageBox.Show("標準偏差が 0 なので　表示できません");
                 return -1;
             }
@@ -193,7 +193,7 @@ namespace StatToolsCS
             LOG cLog = new LOG();
             if (sigma < 1.0e-30)
             {
-                cLog.trace(1, "標準偏差がほぼ 0\n");
+                cLog.trace((int)LOG.LogKind.WARNING, "標準偏差がほぼ 0\n");
                 MessageBox.Show("標準偏差が 0 なので　表示できません");
                 return -1;
             }
@@ -279,7 +279,7 @@ namespace StatToolsCS
             LOG cLog = new LOG();
             if (sigma < 1.0e-30)
             {
-                cLog.trace(1, "標準偏差がほぼ 0\n");
+                cLog.trace((int)LOG.LogKind.WARNING, "標準偏差がほぼ 0\n");
                 MessageBox.Show("標準偏差が 0 なので　表示できません");
                 return -1;
             }

@@ -187,7 +187,7 @@ namespace StatToolsCS
             double X_len = (data_X_end - data_X_str) * 1.0 / (cell_n*A_n);
             
 
-            log.trace(6,"PlotDataGraphForm2::SetData; ###########################################################\n");
+            log.trace((int)LOG.LogKind.TRACE,"PlotDataGraphForm2::SetData; ###########################################################\n");
 
             for (int j = 0; j < B_n; j++)
             {
@@ -195,7 +195,7 @@ namespace StatToolsCS
                 {
                     for (int k = 0; k < cell_n; k++)
                     {
-                        log.trace(6, "PlotDataGraphForm2::SetData;[k,i,j]=[" + k.ToString() + "," + i.ToString() + "," + j.ToString() + "]id=" + ids[k, i, j] + ",kindA=" + kindA[k, i, j] + ",kindB=" + kindB[k, i, j]+ ",value=" + value[k, i, j].ToString()+ "\n");
+                        log.trace((int)LOG.LogKind.TRACE, "PlotDataGraphForm2::SetData;[k,i,j]=[" + k.ToString() + "," + i.ToString() + "," + j.ToString() + "]id=" + ids[k, i, j] + ",kindA=" + kindA[k, i, j] + ",kindB=" + kindB[k, i, j]+ ",value=" + value[k, i, j].ToString()+ "\n");
                     }
                 }
             }

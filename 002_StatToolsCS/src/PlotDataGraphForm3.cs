@@ -131,12 +131,12 @@ namespace StatToolsCS
             double xIncl = (xMax - xMin) * 1.0 / this.A_n;
             
             //##DEBUG
-            libLog.trace(6, "PlotDataGraphForm3::SetData; ###########################################################" +"\n");
+            libLog.trace((int)LOG.LogKind.TRACE, "PlotDataGraphForm3::SetData; ###########################################################" +"\n");
             for (int j = 0; j < this.B_n; j++)
 			{
 				for ( int i = 0; i < this.A_n; i++ )
 				{
-					libLog.trace(6, "PlotDataGraphForm3::SetData;[i,j]=[" + i.ToString() + "," + j.ToString() + "]" +
+					libLog.trace((int)LOG.LogKind.TRACE, "PlotDataGraphForm3::SetData;[i,j]=[" + i.ToString() + "," + j.ToString() + "]" +
 						"id=" + ids[i, j] + ",kindA=" + kindA[ i, j ] + ",kindB=" + kindB[ i, j ] + ",value=" + value[ i, j ].ToString() + "\n" ); 
 				}
 			}

@@ -111,14 +111,14 @@ namespace StatToolsCS
             // 100, 200 and 300.
             Double dx = (xend - xsta) * 1.0 / (A_n + 1);
 
-            logObj.trace(6, "PlotDataGraphForm2::SetData; ###########################################################\n");
+            logObj.trace((int)ixneTec.LOG.LogKind.TRACE, "PlotDataGraphForm2::SetData; ###########################################################\n");
             for (int j = 0; j < B_n; j++)
             {
                 for (int i = 0; i < A_n; i++)
                 {
                     for (int k = 0; k < cell_n; k++)
                     {
-                        logObj.trace(6, "PlotDataGraphFormD::SetData;[k,i,j]=[" + k.ToString() + "," + i.ToString() + "," + j.ToString() +
+                        logObj.trace((int)ixneTec.LOG.LogKind.TRACE, "PlotDataGraphFormD::SetData;[k,i,j]=[" + k.ToString() + "," + i.ToString() + "," + j.ToString() +
                             "]id=" + ids[k, i, j] + ",kindA=" + kindA[k, i, j] + ",kindB=" + kindB[k, i, j] +
                             ",value=" + value[k, i, j].ToString() + "\n");
                     }

@@ -302,8 +302,8 @@ namespace StatToolsCS
 
             int iyas = m_GDmacro.calcY(yamin);
             int iyae = m_GDmacro.calcY(yamax);
-            cLog.trace(6, "PlotDataGraphFormE::DrawGraph; ixs = " + ixas + ",ixe = " + ixae + ",diffX = " + (ixae - ixas) + "\n");
-            cLog.trace(6, "PlotDataGraphFormE::DrawGraph; iys = " + iyas + ",iye = " + iyae + ",diffY = " + (iyas - iyae) + "\n");
+            cLog.trace((int)ixneTec.LOG.LogKind.TRACE, "PlotDataGraphFormE::DrawGraph; ixs = " + ixas + ",ixe = " + ixae + ",diffX = " + (ixae - ixas) + "\n");
+            cLog.trace((int)ixneTec.LOG.LogKind.TRACE, "PlotDataGraphFormE::DrawGraph; iys = " + iyas + ",iye = " + iyae + ",diffY = " + (iyas - iyae) + "\n");
 
             // The horizontal axis is drawn at the bottom of the Y axis range, not at zero. Its
             // grid lines run up to yamax.

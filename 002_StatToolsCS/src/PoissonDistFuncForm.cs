@@ -30,7 +30,7 @@ namespace StatToolsCS
             // returned.
             if (lambda <= 0)
             {
-                log.trace(1, "λ <= 0\n");
+                log.trace((int)LOG.LogKind.WARNING, "λ <= 0\n");
                 MessageBox.Show("λ <= 0");
                 return -1;
             }
@@ -39,7 +39,7 @@ namespace StatToolsCS
             // below.
             if (maxN <= 0)
             {
-                log.trace(1, "maxN <= 0\n");
+                log.trace((int)LOG.LogKind.WARNING, "maxN <= 0\n");
                 MessageBox.Show("maxN <= 0");
                 return -1;
             }
@@ -142,14 +142,14 @@ namespace StatToolsCS
 
             if (lambda <= 0)
             {
-                log.trace(1, "λ <= 0\n");
+                log.trace((int)LOG.LogKind.WARNING, "λ <= 0\n");
                 MessageBox.Show("λ <= 0");
                 return -1;
             }
 
             if (maxN <= 0)
             {
-                log.trace(1, "maxN <= 0\n");
+                log.trace((int)LOG.LogKind.WARNING, "maxN <= 0\n");
                 MessageBox.Show("maxN <= 0");
                 return -1;
             }

@@ -281,8 +281,8 @@ namespace StatToolsCS
                 return;
             }
             LOG log = new ixneTec.LOG();
-            log.trace(6, GetType().Name + "::button_ExecCalc_Click;nData = " + nData.ToString() + "\n");
-            log.trace(6, GetType().Name + "::button_ExecCalc_Click;mData = " + mData.ToString() + "\n");
+            log.trace((int)LOG.LogKind.TRACE, GetType().Name + "::button_ExecCalc_Click;nData = " + nData.ToString() + "\n");
+            log.trace((int)LOG.LogKind.TRACE, GetType().Name + "::button_ExecCalc_Click;mData = " + mData.ToString() + "\n");
             m_nData = nData;
             m_mData = mData;
             button_ScreePlot.Enabled = false;
@@ -297,7 +297,7 @@ namespace StatToolsCS
                 "収束しませんでした (繰り返し回数の上限に達しました)", "負の値があります", "合計が0の行または列があります" };
             ShowMessage((iret >= 1 && iret <= reasons.Length) ? reasons[iret - 1] : "mva." + call + "()がエラー. iret = " + iret.ToString());
             LOG log = new ixneTec.LOG();
-            log.trace(0, GetType().Name + "::button_ExecCalc_Click; mva." + call + "() failed. iret = " + iret.ToString() + "\n");
+            log.trace((int)LOG.LogKind.ERROR_, GetType().Name + "::button_ExecCalc_Click; mva." + call + "() failed. iret = " + iret.ToString() + "\n");
         }
 
         protected void LogValues(string name, double[] values)
@@ -305,7 +305,7 @@ namespace StatToolsCS
             LOG log = new ixneTec.LOG();
             for (int i = 0; i < values.Length; i++)
             {
-                log.trace(6, GetType().Name + "::button_ExecCalc_Click; " + name + "[" + i.ToString() + "]=" + values[i].ToString() + "\n");
+                log.trace((int)LOG.LogKind.TRACE, GetType().Name + "::button_ExecCalc_Click; " + name + "[" + i.ToString() + "]=" + values[i].ToString() + "\n");
             }
         }
 

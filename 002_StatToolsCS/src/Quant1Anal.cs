@@ -34,7 +34,7 @@ namespace StatToolsCS
                 }
             }
             int p = items.cTotal - items.itemNumber;
-            log.trace(6, "Quant1Anal::button_ExecCalc_Click;nData = " + nData.ToString() + ", CTotal = " + items.cTotal.ToString() +
+            log.trace((int)LOG.LogKind.TRACE, "Quant1Anal::button_ExecCalc_Click;nData = " + nData.ToString() + ", CTotal = " + items.cTotal.ToString() +
                          ", itemNumber = " + items.itemNumber.ToString() + "\n");
             // Least squares on the CTotal-K dummy variables and the constant leaves n-(CTotal-K)-1
             // degrees of freedom, which must be at least one.
@@ -56,7 +56,7 @@ namespace StatToolsCS
             }
             for (int c = 0; c <= items.cTotal; c++)
             {
-                log.trace(6, "Quant1Anal::button_ExecCalc_Click; As[" + c.ToString() + "]=" + As[c].ToString() + "\n");
+                log.trace((int)LOG.LogKind.TRACE, "Quant1Anal::button_ExecCalc_Click; As[" + c.ToString() + "]=" + As[c].ToString() + "\n");
             }
 
             List<string[]> rows = new List<string[]> { Row("-", "定数項", "", F(As[0])) };

@@ -55,7 +55,7 @@ namespace StatToolsCS
             }
             for (int k = 0; k < calcNum; k++)
             {
-                log.trace(6, "Quant2Anal::button_ExecCalc_Click; eta2[" + k.ToString() + "]=" + eta2[k].ToString() + "\n");
+                log.trace((int)LOG.LogKind.TRACE, "Quant2Anal::button_ExecCalc_Click; eta2[" + k.ToString() + "]=" + eta2[k].ToString() + "\n");
             }
             return new List<string[]> { Row("-", "相関比(η²)", Cells(eta2, 0, 1, calcNum)) };
         }
@@ -70,7 +70,7 @@ namespace StatToolsCS
                 return false;
             }
             int groupNum = names.Count, p = items.cTotal - items.itemNumber;
-            log.trace(6, GetType().Name + "::button_ExecCalc_Click;nData = " + nData.ToString() + ", CTotal = " + items.cTotal.ToString() +
+            log.trace((int)LOG.LogKind.TRACE, GetType().Name + "::button_ExecCalc_Click;nData = " + nData.ToString() + ", CTotal = " + items.cTotal.ToString() +
                          ", itemNumber = " + items.itemNumber.ToString() + ", groupNum = " + groupNum.ToString() + "\n");
             if (groupNum < 2)
             {
@@ -320,7 +320,7 @@ namespace StatToolsCS
         protected void Failed(string member, int iret)
         {
             ShowError("mva." + member + "()がエラー. iret = " + iret.ToString());
-            new LOG().trace(0, GetType().Name + "::button_ExecCalc_Click; mva." + member + "() failed\n");
+            new LOG().trace((int)LOG.LogKind.ERROR_, GetType().Name + "::button_ExecCalc_Click; mva." + member + "() failed\n");
         }
 
         private void SetInputColumns(int mVariable)

@@ -211,7 +211,7 @@ namespace StatToolsCS
             else
             {
                 MessageBox.Show("mva.execQuantificationIIEstimation()がエラー. iret = " + iret.ToString());
-                log.trace(0, "Quant2Estim::Button_ExecCalc_Click; mva.execQuantificationIIEstimation() failed iret = "+
+                log.trace((int)LOG.LogKind.ERROR_, "Quant2Estim::Button_ExecCalc_Click; mva.execQuantificationIIEstimation() failed iret = "+
                     iret.ToString() + "\n");
             }
         }

@@ -720,15 +720,15 @@ private void button_ExecCalc_Click(object sender, System.EventArgs e)
 		return;
 	}
 	
-	log.trace(6,"Quant4Anal::button_ExecCalc_Click;" + "nData = " + nData.ToString()+ "\n");
-	log.trace(6,"Quant4Anal::button_ExecCalc_Click;" + "mData = " + mData.ToString()+ "\n");
+	log.trace((int)LOG.LogKind.TRACE,"Quant4Anal::button_ExecCalc_Click;" + "nData = " + nData.ToString()+ "\n");
+	log.trace((int)LOG.LogKind.TRACE,"Quant4Anal::button_ExecCalc_Click;" + "mData = " + mData.ToString()+ "\n");
 	// The analysis needs a square matrix. Every later loop indexes rows and columns with the same
 	// m_mData.
 	if(nData != mData)
 	{
 		OwnerFormPutMessageBox("Quant4Anal::button_ExecCalc_Click;nData != mData\r\n");
 		MessageBox.Show("nData != mData");
-		log.trace(0, "Quant4Anal::button_ExecCalc_Click;nData != mData\n");
+		log.trace((int)LOG.LogKind.ERROR_, "Quant4Anal::button_ExecCalc_Click;nData != mData\n");
 		return;
 	}
 	//データ数の更新
@@ -785,18 +785,18 @@ private void button_ExecCalc_Click(object sender, System.EventArgs e)
 	{
 		OwnerFormPutMessageBox("Quant4Anal::button_ExecCalc_Click; mva.execQuantificationIV() failed\r\n");
 		MessageBox.Show("Quant4Anal::button_ExecCalc_Click; mva.execQuantificationIV() failed");
-		log.trace(0, "Quant4Anal::button_ExecCalc_Click; mva.execQuantificationIV() failed\n");
+		log.trace((int)LOG.LogKind.ERROR_, "Quant4Anal::button_ExecCalc_Click; mva.execQuantificationIV() failed\n");
 		return;
 	}
 	for(int i=0; i<m_mData; i++)
 	{
-		log.trace(6, "Quant4Anal::button_ExecCalc_Click; m_eigenVals[" + i.ToString() + "]=" + m_eigenVals[i].ToString() + "\n"); 
+		log.trace((int)LOG.LogKind.TRACE, "Quant4Anal::button_ExecCalc_Click; m_eigenVals[" + i.ToString() + "]=" + m_eigenVals[i].ToString() + "\n"); 
 	}
 	for(int i=0; i<m_mData; i++)
 	{
 		for(int j=0; j<m_mData; j++)
 		{
-			log.trace(6, "Quant4Anal::button_ExecCalc_Click; m_eigenVectors["+ j.ToString() + "][" + i.ToString() + "] = " + m_eigenVectors[j + i * m_mData].ToString() + "\n");
+			log.trace((int)LOG.LogKind.TRACE, "Quant4Anal::button_ExecCalc_Click; m_eigenVectors["+ j.ToString() + "][" + i.ToString() + "] = " + m_eigenVectors[j + i * m_mData].ToString() + "\n");
 		}
 	}
 	//結果を表示する
@@ -930,7 +930,7 @@ private void ButtonUsage_Click(object sender, System.EventArgs e)
 			ixneTec.LOG log = new ixneTec.LOG();
 			OwnerFormPutMessageBox(filename + "が見つからない\r\n");
 			MessageBox.Show(filename + "が見つからない");
-			log.trace(1, filename + "が見つからない\n");
+			log.trace((int)LOG.LogKind.WARNING, filename + "が見つからない\n");
 		}
 	}
 
@@ -949,7 +949,7 @@ private void ButtonTheorem_Click(object sender, System.EventArgs e)
 			ixneTec.LOG log = new ixneTec.LOG();
 			OwnerFormPutMessageBox(filename + "が見つからない\r\n");
 			MessageBox.Show(filename + "が見つからない");
-			log.trace(1, filename + "が見つからない\n");
+			log.trace((int)LOG.LogKind.WARNING, filename + "が見つからない\n");
 		}
 	}
 }

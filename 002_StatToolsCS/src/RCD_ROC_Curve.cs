@@ -98,7 +98,7 @@ namespace StatToolsCS
                 ANOVAData.Fail(OwnerFormPutMessageBox, "mva.execRCDROCCurve()がエラー. iret = " + iret.ToString());
                 return;
             }
-            log.trace(6, "RCD_ROC_Curve::button_ExecCalc_Click;n1 = " + n1.ToString() + ", n2 = " + n2.ToString() + ", nPoint = " + nPoint.ToString() + ", auc = " + auc.ToString() + "\n");
+            log.trace((int)LOG.LogKind.TRACE, "RCD_ROC_Curve::button_ExecCalc_Click;n1 = " + n1.ToString() + ", n2 = " + n2.ToString() + ", nPoint = " + nPoint.ToString() + ", auc = " + auc.ToString() + "\n");
 
             dataGridView3.SetRowCount(nPoint);
             for (int k = 0; k < nPoint; k++)

@@ -241,7 +241,7 @@ namespace StatToolsCS
         {
             OwnerFormPutMessageBox(message + "\r\n");
             MessageBox.Show(message);
-            new LOG().trace(0, GetType().Name + "::button_ExecCalc_Click;" + message + "\n");
+            new LOG().trace((int)LOG.LogKind.ERROR_, GetType().Name + "::button_ExecCalc_Click;" + message + "\n");
         }
 
         /// <summary>MathMVA の戻り値を調べ、失敗ならその理由を出す。outOfRange は目的変数が範囲外のときの文</summary>
@@ -470,7 +470,7 @@ namespace StatToolsCS
             }
             m_nData = nData;
             m_mData = mAll - 1;
-            log.trace(6, GetType().Name + "::button_ExecCalc_Click;nData = " + nData.ToString() + ", mData = " + m_mData.ToString() + "\n");
+            log.trace((int)LOG.LogKind.TRACE, GetType().Name + "::button_ExecCalc_Click;nData = " + nData.ToString() + ", mData = " + m_mData.ToString() + "\n");
             if (nData < m_mData + 2)
             {
                 ShowError("データ数(" + nData.ToString() + ")が説明変数の数(" + m_mData.ToString() + ")+2 より少ないので計算できません");
@@ -493,7 +493,7 @@ namespace StatToolsCS
             dataGridView2.AutoResizeColumns();
             for (int j = 0; j <= m_mData; j++)
             {
-                log.trace(6, GetType().Name + "::button_ExecCalc_Click;coef[" + j.ToString() + "] = " + m_coef[j].ToString() + "\n");
+                log.trace((int)LOG.LogKind.TRACE, GetType().Name + "::button_ExecCalc_Click;coef[" + j.ToString() + "] = " + m_coef[j].ToString() + "\n");
             }
             foreach (Button button in m_resultButtons)
             {

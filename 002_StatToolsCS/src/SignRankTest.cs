@@ -99,7 +99,7 @@ namespace StatToolsCS
             hCalc.calcSNDist_CDP_z(1 - fAlpha / 2, ref upperValue);
             hCalc.calcSNDist_z_CDP(Math.Abs(zValue), ref cdp);
             double pValue = 2 * (1 - cdp);
-            new ixneTec.LOG().trace(6, "SignRankTest; n' = " + m + ", T+ = " + tPlus + ", ties = " + ties + ", Z = " + zValue + ", p = " + pValue + "\n");
+            new ixneTec.LOG().trace((int)ixneTec.LOG.LogKind.TRACE, "SignRankTest; n' = " + m + ", T+ = " + tPlus + ", ties = " + ties + ", Z = " + zValue + ", p = " + pValue + "\n");
 
             textBoxWValue.Text = ((float)tPlus).ToString();
             textBoxZValue.Text = ((float)zValue).ToString();

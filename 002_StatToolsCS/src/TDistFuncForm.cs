@@ -156,7 +156,7 @@ namespace StatToolsCS
             double Tmax = 0;
             if (calcTminTmax(dFree_not, ref Tmin, ref Tmax) != 0)
             {
-                log.trace(0, "TDistFuncForm::makeDistData; calcTminTmax() failed.\n");
+                log.trace((int)LOG.LogKind.ERROR_, "TDistFuncForm::makeDistData; calcTminTmax() failed.\n");
                 MessageBox.Show("calcTminTmax() failed.");
                 return -1;
             }
@@ -174,7 +174,7 @@ namespace StatToolsCS
                 double curT = Tmin + (Tmax - Tmin) / (dotNoF_ - 1) * p;
                 if (mathStat.calcTDist_t_P(dFree_not, curT, ref pressP) != 0)
                 {
-                    log.trace(0, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
+                    log.trace((int)LOG.LogKind.ERROR_, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
                     MessageBox.Show("MathStatistics::calcTDist_t_P() failed.");
                     return -1;
                 }
@@ -190,7 +190,7 @@ namespace StatToolsCS
                 ppp += oldX0 * Xcurve[i];
             }
 
-            log.trace(6, "TDistFuncForm::makeDistData; ppp = " + ppp + "\n");
+            log.trace((int)LOG.LogKind.TRACE, "TDistFuncForm::makeDistData; ppp = " + ppp + "\n");
 
             //	分布曲線用のデータ計算終わり(グラフ用)
 
@@ -198,7 +198,7 @@ namespace StatToolsCS
             double prob = 0;
             if (mathStat.calcTDist_t_P(dFree_not, Tv_not, ref prob) != 0)
             {
-                log.trace(0, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
+                log.trace((int)LOG.LogKind.ERROR_, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
                 MessageBox.Show("MathStatistics::calcTDist_t_P() failed.");
                 return -1;
             }
@@ -242,7 +242,7 @@ namespace StatToolsCS
 
                 if (mathStat.calcTDist_t_P(dFree_not, acptLft_not_, ref prob) != 0)
                 {
-                    log.trace(0, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
+                    log.trace((int)LOG.LogKind.ERROR_, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
                     MessageBox.Show("MathStatistics::calcTDist_t_P() failed.");
                     return -1;
                 }
@@ -258,7 +258,7 @@ namespace StatToolsCS
                     double curX0 = acptLft_not_ - (acptLft_not_ - Tmin) / 50 * l;
                     if (mathStat.calcTDist_t_P(dFree_not, curX0, ref press) != 0)
                     {
-                        log.trace(0, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
+                        log.trace((int)LOG.LogKind.ERROR_, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
                         MessageBox.Show("MathStatistics::calcTDist_t_P() failed.");
                         return -1;
                     }
@@ -284,7 +284,7 @@ namespace StatToolsCS
 
                 if (mathStat.calcTDist_t_P(dFree_not, acptRgt_not_, ref prob) != 0)
                 {
-                    log.trace(0, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
+                    log.trace((int)LOG.LogKind.ERROR_, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
                     MessageBox.Show("MathStatistics::calcTDist_t_P() failed.");
                     return -1;
                 }
@@ -298,7 +298,7 @@ namespace StatToolsCS
                     double curX0 = acptRgt_not_ + (Tmax - acptRgt_not_) / 50 * l;
                     if (mathStat.calcTDist_t_P(dFree_not, curX0, ref press) != 0)
                     {
-                        log.trace(0, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
+                        log.trace((int)LOG.LogKind.ERROR_, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
                         MessageBox.Show("MathStatistics::calcTDist_t_P() failed.");
                         return -1;
                     }
@@ -324,7 +324,7 @@ namespace StatToolsCS
 
                 if (mathStat.calcTDist_t_P(dFree_not, acptLft_not_, ref prob) != 0)
                 {
-                    log.trace(0, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
+                    log.trace((int)LOG.LogKind.ERROR_, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
                     MessageBox.Show("MathStatistics::calcTDist_t_P() failed.");
                     return -1;
                 }
@@ -338,7 +338,7 @@ namespace StatToolsCS
                     double curX0 = acptLft_not_ - (acptLft_not_ - Tmin) / 50 * l;
                     if (mathStat.calcTDist_t_P(dFree_not, curX0, ref press) != 0)
                     {
-                        log.trace(0, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
+                        log.trace((int)LOG.LogKind.ERROR_, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
                         MessageBox.Show("MathStatistics::calcTDist_t_P() failed.");
                         return -1;
                     }
@@ -360,7 +360,7 @@ namespace StatToolsCS
 
                 if (mathStat.calcTDist_t_P(dFree_not, acptRgt_not_, ref prob) != 0)
                 {
-                    log.trace(0, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
+                    log.trace((int)LOG.LogKind.ERROR_, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
                     MessageBox.Show("MathStatistics::calcTDist_t_P() failed.");
                     return -1;
                 }
@@ -374,7 +374,7 @@ namespace StatToolsCS
                     double curX0 = acptRgt_not_ + (Tmax - acptRgt_not_) / 50 * l;
                     if (mathStat.calcTDist_t_P(dFree_not, curX0, ref press) != 0)
                     {
-                        log.trace(0, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
+                        log.trace((int)LOG.LogKind.ERROR_, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
                         MessageBox.Show("MathStatistics::calcTDist_t_P() failed.");
                         return -1;
                     }
@@ -434,7 +434,7 @@ namespace StatToolsCS
             // x2CDP is the t value for alp/2, which is the two-sided critical point.
             if (mathStat.calcTDist_CDP_t(dFree_not, alp_not / 2d, ref x2CDP) != 0)
             {
-                log.trace(0, "TDistFuncForm::makeDistData2; mathStat.calcTDist_CDP_t() failed.\n");
+                log.trace((int)LOG.LogKind.ERROR_, "TDistFuncForm::makeDistData2; mathStat.calcTDist_CDP_t() failed.\n");
                 MessageBox.Show("MathStatistics::calcTDist_CDP_t() failed.");
                 return -1;
             }
@@ -457,7 +457,7 @@ namespace StatToolsCS
             double mmax = 0;
             if (calcTminTmax(dFree_not, ref mmin, ref mmax) != 0)
             {
-                log.trace(0, "TDistFuncForm::makeDistData2; calcTminTmax() failed.\n");
+                log.trace((int)LOG.LogKind.ERROR_, "TDistFuncForm::makeDistData2; calcTminTmax() failed.\n");
                 MessageBox.Show("calcTminTmax() failed.");
                 return -1;
             }
@@ -468,7 +468,7 @@ namespace StatToolsCS
                 double curT = mmin + (mmax - mmin) / (dotNoF - 1) * p;
                 if (mathStat.calcTDist_t_P(dFree_not, curT, ref pressP) != 0)
                 {
-                    log.trace(0, "TDistFuncForm::makeDistData2; mathStat.calcTDist_t_P() failed.\n");
+                    log.trace((int)LOG.LogKind.ERROR_, "TDistFuncForm::makeDistData2; mathStat.calcTDist_t_P() failed.\n");
                     MessageBox.Show("MathStatistics::calcTDist_t_P() failed.");
                     return -1;
                 }
@@ -487,7 +487,7 @@ namespace StatToolsCS
                 double oldX0 = X0curve[i] - X0curve[i - 1];
                 ppp += oldX0 * Xcurve[i];
             }
-            log.trace(6, "TDistFuncForm::makeDistData2;(1) Ptotal = " + ppp + "\n");
+            log.trace((int)LOG.LogKind.TRACE, "TDistFuncForm::makeDistData2;(1) Ptotal = " + ppp + "\n");
             // ppp must not be zero, or the heights become infinite or NaN.
             for (int o = 0; o < dotNoF; o++)
             {
@@ -502,13 +502,13 @@ namespace StatToolsCS
                 ppp2 += oldX0 * Xcurve[i];
             }
 
-            log.trace(6, "TDistFuncForm::makeDistData2;(1) ppp = " + ppp2 + "\n");
+            log.trace((int)LOG.LogKind.TRACE, "TDistFuncForm::makeDistData2;(1) ppp = " + ppp2 + "\n");
 
             //	検定統計量位置取得
             double prob = 0;
             if (mathStat.calcTDist_t_P(dFree_not, 0, ref prob) != 0)
             {
-                log.trace(0, "TDistFuncForm::makeDistData2; mathStat.calcTDist_t_P() failed.\n");
+                log.trace((int)LOG.LogKind.ERROR_, "TDistFuncForm::makeDistData2; mathStat.calcTDist_t_P() failed.\n");
                 MessageBox.Show("MathStatistics::calcTDist_t_P() failed.");
                 return -1;
             }
@@ -547,7 +547,7 @@ namespace StatToolsCS
 
                 if (mathStat.calcTDist_t_P(dFree_not, x2CDP, ref prob) != 0)
                 {
-                    log.trace(0, "TDistFuncForm::makeDistData2; mathStat.calcTDist_t_P() failed.\n");
+                    log.trace((int)LOG.LogKind.ERROR_, "TDistFuncForm::makeDistData2; mathStat.calcTDist_t_P() failed.\n");
                     MessageBox.Show("MathStatistics::calcTDist_t_P() failed.");
                     return -1;
                 }
@@ -563,7 +563,7 @@ namespace StatToolsCS
                     double curX0 = x2CDP - (x2CDP - mmin) / 50 * l;
                     if (mathStat.calcTDist_t_P(dFree_not, curX0, ref press) != 0)
                     {
-                        log.trace(0, "TDistFuncForm::makeDistData2; mathStat.calcTDist_t_P() failed.\n");
+                        log.trace((int)LOG.LogKind.ERROR_, "TDistFuncForm::makeDistData2; mathStat.calcTDist_t_P() failed.\n");
                         MessageBox.Show("MathStatistics::calcTDist_t_P() failed.");
                         return -1;
                     }
@@ -589,7 +589,7 @@ namespace StatToolsCS
 
                 if (mathStat.calcTDist_t_P(dFree_not, Tmin, ref prob) != 0)
                 {
-                    log.trace(0, "TDistFuncForm::makeDistData2; mathStat.calcTDist_t_P() failed.\n");
+                    log.trace((int)LOG.LogKind.ERROR_, "TDistFuncForm::makeDistData2; mathStat.calcTDist_t_P() failed.\n");
                     MessageBox.Show("MathStatistics::calcTDist_t_P() failed.");
                     return -1;
                 }
@@ -604,7 +604,7 @@ namespace StatToolsCS
                     double curX0 = Tmin + (mmax - Tmin) / 50 * l;
                     if (mathStat.calcTDist_t_P(dFree_not, curX0, ref press) != 0)
                     {
-                        log.trace(0, "TDistFuncForm::makeDistData2; mathStat.calcTDist_t_P() failed.\n");
+                        log.trace((int)LOG.LogKind.ERROR_, "TDistFuncForm::makeDistData2; mathStat.calcTDist_t_P() failed.\n");
                         MessageBox.Show("MathStatistics::calcTDist_t_P() failed.");
                         return -1;
                     }
@@ -644,7 +644,7 @@ namespace StatToolsCS
             double Tmax = 0;
             if (calcTminTmax(dFree_not, ref Tmin, ref Tmax) != 0)
             {
-                log.trace(0, "TDistFuncForm::makeDistData; calcTminTmax() failed.\n");
+                log.trace((int)LOG.LogKind.ERROR_, "TDistFuncForm::makeDistData; calcTminTmax() failed.\n");
                 MessageBox.Show("calcTminTmax() failed.");
                 return -1;
             }
@@ -660,7 +660,7 @@ namespace StatToolsCS
                 double curT = Tmin + (Tmax - Tmin) / (dotNoF_ - 1) * p;
                 if (mathStat.calcTDist_t_P(dFree_not, curT, ref pressP) != 0)
                 {
-                    log.trace(0, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
+                    log.trace((int)LOG.LogKind.ERROR_, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
                     MessageBox.Show("MathStatistics::calcTDist_t_P() failed.");
                     return -1;
                 }
@@ -674,7 +674,7 @@ namespace StatToolsCS
                 ppp += oldX0 * Xcurve[i];
             }
 
-            log.trace(6, "TDistFuncForm::makeDistData; ppp = " + ppp + "\n");
+            log.trace((int)LOG.LogKind.TRACE, "TDistFuncForm::makeDistData; ppp = " + ppp + "\n");
 
             //	分布曲線用のデータ計算終わり(グラフ用)
 
@@ -724,7 +724,7 @@ namespace StatToolsCS
                 double curT = mmin + (mmax - mmin) / (dotNoF_ - 1) * p;
                 if (mathStat.calcTDist_t_P(dFree_not, curT, ref pressP) != 0)
                 {
-                    log.trace(0, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
+                    log.trace((int)LOG.LogKind.ERROR_, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
                     MessageBox.Show("MathStatistics::calcTDist_t_P() failed.");
                     return -1;
                 }
@@ -738,7 +738,7 @@ namespace StatToolsCS
                 ppp += oldX0 * Xcurve[i];
             }
 
-            log.trace(6, "TDistFuncForm::makeDistData; ppp = " + ppp + "\n");
+            log.trace((int)LOG.LogKind.TRACE, "TDistFuncForm::makeDistData; ppp = " + ppp + "\n");
 
             //	分布曲線用のデータ計算終わり(グラフ用)
 
@@ -769,7 +769,7 @@ namespace StatToolsCS
             double og = 0;
             if (mathStat.calcTDist_t_P(dFree_not, tRgt, ref og) != 0)
             {
-                log.trace(0, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
+                log.trace((int)LOG.LogKind.ERROR_, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
                 MessageBox.Show("MathStatistics::calcTDist_t_P() failed.");
                 return -1;
             }
@@ -782,7 +782,7 @@ namespace StatToolsCS
                 double curX0 = tRgt - (tRgt - tLft) / 100 * jj;
                 if (mathStat.calcTDist_t_P(dFree_not, curX0, ref og) != 0)
                 {
-                    log.trace(0, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
+                    log.trace((int)LOG.LogKind.ERROR_, "TDistFuncForm::makeDistData; mathStat.calcTDist_t_P() failed.\n");
                     MessageBox.Show("MathStatistics::calcTDist_t_P() failed.");
                     return -1;
                 }

@@ -867,7 +867,7 @@ namespace StatToolsCS
             // and the trace log.
             OwnerFormPutMessageBox(file1 + "が見つからない\r\n");
             MessageBox.Show(file1 + "が見つからない");
-            l.trace(1, file1 + "が見つからない\n");
+            l.trace((int)LOG.LogKind.WARNING, file1 + "が見つからない\n");
         }
         private void ButtonTheorem_Click(object sender, EventArgs e)
         {
@@ -881,7 +881,7 @@ namespace StatToolsCS
             }
             OwnerFormPutMessageBox(file1 + "が見つからない\r\n");
             MessageBox.Show(file1 + "が見つからない");
-            l.trace(1, file1 + "が見つからない\n");
+            l.trace((int)LOG.LogKind.WARNING, file1 + "が見つからない\n");
         }
 
         private void ButtonDataInputHelp_Click(object sender, EventArgs e)
@@ -896,7 +896,7 @@ namespace StatToolsCS
             }
             OwnerFormPutMessageBox(file1 + "が見つからない\r\n");
             MessageBox.Show(file1 + "が見つからない");
-            l.trace(1, file1 + "が見つからない\n");
+            l.trace((int)LOG.LogKind.WARNING, file1 + "が見つからない\n");
         }
     }
 }

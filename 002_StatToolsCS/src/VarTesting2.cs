@@ -153,7 +153,7 @@ namespace StatToolsCS
             double cdp = 0, upper = 0;
             math.calcKaiDist_Kai_CDP(freedom, chi2, ref cdp);
             math.calcKaiDist_CDP_Kai(freedom, 1 - sigLevel, ref upper);
-            new ixneTec.LOG().trace(6, "VarTesting2; k = " + k + ", N = " + total + ", chi2 = " + chi2 + ", p = " + (1 - cdp) + ", upper = " + upper + "\n");
+            new ixneTec.LOG().trace((int)ixneTec.LOG.LogKind.TRACE, "VarTesting2; k = " + k + ", N = " + total + ", chi2 = " + chi2 + ", p = " + (1 - cdp) + ", upper = " + upper + "\n");
 
             textBoxFreedom.Text = freedom.ToString();
             textBoxChi2Value.Text = ((float)chi2).ToString();

@@ -255,7 +255,7 @@ namespace StatToolsCS
             mathStat.calcKSDist_CDP_z(1.0 - significanceLevel, ref critical);
             mathStat.calcKSDist_z_CDP(ksValue, ref cdp);
             double pValue = 1.0 - cdp;
-            log.trace(6, "VerifyNormal::button_ExecCalc_Click; Dmax = " + dmax.ToString() + ", T = " + ksValue.ToString() +
+            log.trace((int)ixneTec.LOG.LogKind.TRACE, "VerifyNormal::button_ExecCalc_Click; Dmax = " + dmax.ToString() + ", T = " + ksValue.ToString() +
                          ", critical = " + critical.ToString() + ", p = " + pValue.ToString() + "\n");
 
             this.textBoxDmax.Text = ((float)dmax).ToString();

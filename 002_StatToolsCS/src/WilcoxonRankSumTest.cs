@@ -643,7 +643,7 @@ namespace StatToolsCS
                LOG hLog = new ixneTec.LOG();
                OwnerFormPutMessageBox(strPDFPath + "が見つからない\r\n");
                System.Windows.Forms.MessageBox.Show(strPDFPath + "が見つからない");;
-               hLog.trace(1, strPDFPath + "が見つからない\n");
+               hLog.trace((int)LOG.LogKind.WARNING, strPDFPath + "が見つからない\n");
            }
 		}
 
@@ -659,7 +659,7 @@ namespace StatToolsCS
                 LOG hLog = new ixneTec.LOG();
                 OwnerFormPutMessageBox(strPDFPath + "が見つからない\r\n");
                 System.Windows.Forms.MessageBox.Show(strPDFPath + "が見つからない");;
-                hLog.trace(1, strPDFPath + "が見つからない\n");
+                hLog.trace((int)LOG.LogKind.WARNING, strPDFPath + "が見つからない\n");
             }
 		}
 
@@ -675,7 +675,7 @@ namespace StatToolsCS
                 LOG hLog = new ixneTec.LOG();
                 OwnerFormPutMessageBox(strPDFPath + "が見つからない\r\n");
                 System.Windows.Forms.MessageBox.Show(strPDFPath + "が見つからない");;
-                hLog.trace(1, strPDFPath + "が見つからない\n");
+                hLog.trace((int)LOG.LogKind.WARNING, strPDFPath + "が見つからない\n");
             }
 		}
 

@@ -304,7 +304,7 @@ namespace galroZa
 					this[columnIndex,i].Style.BackColor = System.Drawing.Color.White;
 				}catch
 				{
-					log.trace( 0, "Invalid data[" + (i+1).ToString() + "]\r\n");
+					log.trace( (int)ixneTec.LOG.LogKind.ERROR_, "Invalid data[" + (i+1).ToString() + "]\r\n");
 					this[columnIndex,i].Style.BackColor = System.Drawing.Color.Yellow;
 					// A failed cell is shown yellow and rewritten as "0" and returns 0.0, but
 					// errCount is not incremented, so the method still returns 0.
@@ -378,7 +378,7 @@ namespace galroZa
 					this[columnIndex1,i].Style.BackColor = System.Drawing.Color.White;
 				}catch
 				{
-					log.trace( 0, "Invalid data[" + (i+1).ToString() + "]\r\n");
+					log.trace( (int)ixneTec.LOG.LogKind.ERROR_, "Invalid data[" + (i+1).ToString() + "]\r\n");
 					d1 = 0.0;
 					this[columnIndex1,i].Style.BackColor = System.Drawing.Color.Yellow;
 					this[columnIndex1,i].Value = d1.ToString();
@@ -390,7 +390,7 @@ namespace galroZa
 					this[columnIndex2,i].Style.BackColor = System.Drawing.Color.White;
 				}catch
 				{
-					log.trace( 0, "Invalid data[" + (i+1).ToString() + "]\r\n");
+					log.trace( (int)ixneTec.LOG.LogKind.ERROR_, "Invalid data[" + (i+1).ToString() + "]\r\n");
 					d2 = 0.0;
 					this[columnIndex2,i].Style.BackColor = System.Drawing.Color.Yellow;
 					this[columnIndex2,i].Value = d2.ToString();
@@ -436,7 +436,7 @@ namespace galroZa
 					this[columnIndex2,i].Style.BackColor = System.Drawing.Color.White;
 				}catch
 				{
-					log.trace( 0, "Invalid data[" + (i+1).ToString() + "]\r\n");
+					log.trace( (int)ixneTec.LOG.LogKind.ERROR_, "Invalid data[" + (i+1).ToString() + "]\r\n");
 					d2 = 0.0;
 					this[columnIndex2,i].Style.BackColor = System.Drawing.Color.Yellow;
 					this[columnIndex2,i].Value = d2.ToString();
