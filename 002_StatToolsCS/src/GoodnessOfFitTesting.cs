@@ -282,14 +282,13 @@ namespace StatToolsCS
 
         /// <summary>
         /// MeanTesting2's paste into a grid NO / ID / two values. clearGrid empties the grid once
-        /// the lines are even; lines of two fields get made-up IDs if the user agrees. Returns
+        /// the lines are accepted; lines of two fields get made-up IDs if the user agrees. Returns
         /// whether the grid was filled.
         /// </summary>
         internal static bool PastePairs(galroZa.advancedDataGridView grid, bool useLabel, Action<string> log, Action clearGrid)
         {
             ArrayList lines = new ClipBoadHandle().PasteClipBoad();
             if (!IsTable(grid, lines, log)) return false;
-            clearGrid();
             if (useLabel && lines.Count == 1)
             {
                 log("ラベルのデータしか指定されていません\r\n");
@@ -301,6 +300,7 @@ namespace StatToolsCS
             if (autoID && MessageBox.Show("列形式が3項目ではありません\r\n個々のデータＩＤを自動設定しますか？", "データ項目の確認",
                                           MessageBoxButtons.YesNo) != DialogResult.Yes)
             { return false; }
+            clearGrid();
             log("データ件数は" + (useLabel ? lines.Count - 1 : lines.Count).ToString() + "件です\r\n");
             grid.SetGridRows(lines, useLabel);
             grid.ImportDataToGrid(lines, 0, useLabel, autoID);

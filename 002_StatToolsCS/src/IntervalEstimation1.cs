@@ -144,9 +144,6 @@ namespace StatToolsCS
                 }
                 return;
             }
-            dataGridView1.Clear();
-            dataGridView1.Columns[1].HeaderText = "ID";
-            dataGridView1.Columns[2].HeaderText = "Value";
             try
             {
                 string oneLine;
@@ -176,6 +173,9 @@ namespace StatToolsCS
                 { return; }
                 adjustFlag = true;
             }
+            dataGridView1.Clear();
+            dataGridView1.Columns[1].HeaderText = "ID";
+            dataGridView1.Columns[2].HeaderText = "Value";
             int dataRows = this.checkBoxUseLabel.Checked ? numRow - 1 : numRow;
             OwnerFormPutMessageBox("データ件数は" + dataRows.ToString() + "件です\r\n");
 

@@ -176,8 +176,8 @@ namespace StatToolsCS
         }
 
         /// <summary>
-        /// "表データを貼り付け": checks the clipboard lines, clears the grid, offers automatic IDs when
-        /// the first data line lacks the ID field, and imports the lines. False when nothing was imported.
+        /// "表データを貼り付け": checks the clipboard lines, offers automatic IDs when the first data
+        /// line lacks the ID field, clears the grid and imports the lines. False when nothing was imported.
         /// </summary>
         internal static bool PasteToGrid(galroZa.advancedDataGridView grid, bool useLabel, Action<string> log)
         {
@@ -201,7 +201,6 @@ namespace StatToolsCS
                 }
                 return false;
             }
-            ClearGrid(grid);
             if (useLabel && numRow == 1)
             {
                 log("ラベルのデータしか指定されていません\r\n");
@@ -216,6 +215,7 @@ namespace StatToolsCS
                 { return false; }
                 autoID = true;
             }
+            ClearGrid(grid);
             log("データ件数は" + (useLabel ? numRow - 1 : numRow).ToString() + "件です\r\n");
             grid.SetGridRows(lines, useLabel);
             grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;

@@ -189,11 +189,6 @@ namespace StatToolsCS
                 }
                 return;
             }
-            // The grid is cleared before the format probe, so answering No in the catch leaves
-            // this grid empty.
-            dataGridView1.Clear();
-            dataGridView1.Columns[1].HeaderText = "ID";
-            dataGridView1.Columns[2].HeaderText = "Value";
             try
             {
                 string oneLine;
@@ -225,6 +220,9 @@ namespace StatToolsCS
                 { return; }
                 adjustFlag = true;
             }
+            dataGridView1.Clear();
+            dataGridView1.Columns[1].HeaderText = "ID";
+            dataGridView1.Columns[2].HeaderText = "Value";
             if (this.checkBoxUseLabel.Checked == true)
             {
                 // The label row is not counted as data.
@@ -334,9 +332,6 @@ namespace StatToolsCS
                 return;
             }
 
-            dataGridView2.Clear();
-            dataGridView2.Columns[1].HeaderText = "ID";
-            dataGridView2.Columns[2].HeaderText = "Value";
             try
             {
                 string oneLine;
@@ -365,6 +360,9 @@ namespace StatToolsCS
                 { return; }
                 adjustFlag = true;
              }
+            dataGridView2.Clear();
+            dataGridView2.Columns[1].HeaderText = "ID";
+            dataGridView2.Columns[2].HeaderText = "Value";
 
             if (this.checkBoxUseLabel.Checked == true)
             {

@@ -1118,13 +1118,6 @@ namespace StatToolsCS
                 return;
             }
 
-            // データ表をクリアする
-            dataGridView1.Clear();
-            // Headers are reset before import. Column 2's header is later used as the value name
-            // in graph dialogs.
-            dataGridView1.Columns[1].HeaderText = "ID";
-            dataGridView1.Columns[2].HeaderText = "Value";
-
             // This probes the first data row, or the second when the first is a label, for two
             // tab-separated cells. A one-column paste throws IndexOutOfRangeException on
             // strCell[1], and the catch offers serial IDs instead.
@@ -1153,7 +1146,6 @@ namespace StatToolsCS
             }
             catch
             {
-                // Declining leaves the grid already cleared above, with the previous data gone.
                 if (MessageBox.Show("列形式が2項目ではありません\r\n個々のデータＩＤを自動設定しますか？", "データ項目の確認", MessageBoxButtons.YesNo) != DialogResult.Yes)
                 {
                     return;
@@ -1163,6 +1155,13 @@ namespace StatToolsCS
                     bUseSerialID = true;
                 }
             }
+
+            // データ表をクリアする
+            dataGridView1.Clear();
+            // Headers are reset before import. Column 2's header is later used as the value name
+            // in graph dialogs.
+            dataGridView1.Columns[1].HeaderText = "ID";
+            dataGridView1.Columns[2].HeaderText = "Value";
 
             if (checkBoxUseLabel.Checked)
             {
@@ -1286,11 +1285,6 @@ namespace StatToolsCS
                 return;
             }
 
-            // データ表をクリアする
-            dataGridView2.Clear();
-            dataGridView2.Columns[1].HeaderText = "ID";
-            dataGridView2.Columns[2].HeaderText = "Value";
-
             try
             {
                 string strRow;
@@ -1325,6 +1319,11 @@ namespace StatToolsCS
                 }
             }
 
+            // データ表をクリアする
+            dataGridView2.Clear();
+            dataGridView2.Columns[1].HeaderText = "ID";
+            dataGridView2.Columns[2].HeaderText = "Value";
+
             if (checkBoxUseLabel.Checked)
             {
                 OwnerFormPutMessageBox("データ件数は" + (nRows - 1).ToString() + "件です\r\n");
@@ -1348,7 +1347,8 @@ namespace StatToolsCS
             dataGridView2.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
             dataGridView2.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
 
-            // Unlike the group-1 paste, the result boxes are not cleared here before recomputing.
+            // 計算関係のボックスをクリアする
+            ClearResultBox();
             showMean_Var_2();
             // Graph描画、実行ボタンを有効にする。
             buttonDrawGraph1.Enabled = true;

@@ -247,10 +247,6 @@ namespace StatToolsCS
                 return;
             }
 
-            dataGridView1.Clear();
-            dataGridView1.Columns[1].HeaderText = "ID";
-            dataGridView1.Columns[2].HeaderText = "Value";
-
             //----------------列数が正常かどうかの確認
             string w1;
             try
@@ -259,8 +255,6 @@ namespace StatToolsCS
                 // second line, and the count shown below excludes the header.
                 if (checkBoxUseLabel.Checked == true)
                 {
-                    // The grid has already been cleared above. This exit and a No in the dialog
-                    // below both leave group 1 empty.
                     if (varDataSize == 1)
                     {
                         OwnerFormPutMessageBox("ラベルのデータしか指定されていません\r\n");
@@ -290,6 +284,10 @@ namespace StatToolsCS
                 autoSetId = true;
             }
             //-------end-----------------列数が正常かどうかの確認
+
+            dataGridView1.Clear();
+            dataGridView1.Columns[1].HeaderText = "ID";
+            dataGridView1.Columns[2].HeaderText = "Value";
 
             if (checkBoxUseLabel.Checked)
             {
@@ -359,11 +357,6 @@ namespace StatToolsCS
                 return;
             }
 
-            dataGridView2.Clear();
-
-            dataGridView2.Columns[1].HeaderText = "ID";
-            dataGridView2.Columns[2].HeaderText = "Value";
-
             //----------------列数が正常かどうかの確認
             string w1;
             try
@@ -396,6 +389,11 @@ namespace StatToolsCS
                 autoSetId = true;
             }
             //-------end-----------------列数が正常かどうかの確認
+
+            dataGridView2.Clear();
+
+            dataGridView2.Columns[1].HeaderText = "ID";
+            dataGridView2.Columns[2].HeaderText = "Value";
             if (checkBoxUseLabel.Checked)
             {
                 OwnerFormPutMessageBox("データ件数は" + (varDataSize - 1).ToString() + "件です\r\n");

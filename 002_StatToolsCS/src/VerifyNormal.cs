@@ -131,9 +131,6 @@ namespace StatToolsCS
                 }
                 return;
             }
-            dataGridView1.Clear();
-            dataGridView1.Columns[1].HeaderText = "ID";
-            dataGridView1.Columns[2].HeaderText = "Value";
             if (this.checkBoxUseLabel.Checked == true && numRow == 1)
             {
                 OwnerFormPutMessageBox("ラベルのデータしか指定されていません\r\n");
@@ -149,6 +146,9 @@ namespace StatToolsCS
                 { return; }
                 adjustFlag = true;
             }
+            dataGridView1.Clear();
+            dataGridView1.Columns[1].HeaderText = "ID";
+            dataGridView1.Columns[2].HeaderText = "Value";
             OwnerFormPutMessageBox("データ件数は" + (this.checkBoxUseLabel.Checked ? numRow - 1 : numRow).ToString() + "件です\r\n");
 
             dataGridView1.SetGridRows(clipWords, this.checkBoxUseLabel.Checked);

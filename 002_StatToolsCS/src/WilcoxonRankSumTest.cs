@@ -218,12 +218,6 @@ namespace StatToolsCS
 				}
 				return;
 			}
-			// The grid is cleared before the column check. If the user declines in the dialog
-			// below, the grid stays empty.
-			dataGridView1.Clear();
-			dataGridView1.Columns[1].HeaderText = "ID";
-			dataGridView1.Columns[2].HeaderText = "Value";
-
 			// This block only checks whether the first data line splits into at least two
 			// tab-separated fields. The parsed ID and value are thrown away. An index error on
 			// data[1] is what sends control to the catch.
@@ -265,6 +259,9 @@ namespace StatToolsCS
 				// ImportDataToGrid.
 				bFlgManualID = true;
 			}
+			dataGridView1.Clear();
+			dataGridView1.Columns[1].HeaderText = "ID";
+			dataGridView1.Columns[2].HeaderText = "Value";
 			if (checkBoxUseLabel.Checked)
 			{
 				// The header line is left out of the reported count.
@@ -324,10 +321,6 @@ namespace StatToolsCS
 				}
 				return;
 			}
-			dataGridView2.Clear();
-			dataGridView2.Columns[1].HeaderText = "ID";
-			dataGridView2.Columns[2].HeaderText = "Value";
-
 			try
 			{
 				string strLine;
@@ -362,6 +355,9 @@ namespace StatToolsCS
 				}
 				bFlgManualID = true;
 			}
+			dataGridView2.Clear();
+			dataGridView2.Columns[1].HeaderText = "ID";
+			dataGridView2.Columns[2].HeaderText = "Value";
 			if (checkBoxUseLabel.Checked)
 			{
 				OwnerFormPutMessageBox("データ件数は" + (i_cnt - 1).ToString() + "件です\r\n");

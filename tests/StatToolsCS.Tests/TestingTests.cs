@@ -47,6 +47,39 @@ namespace StatToolsCS.Tests
             Assert.Equal(new[] { typeof(PlotDataGraphForm0), typeof(PlotDataGraphForm9), typeof(TDistFuncForm) },
                 Opened(form, "buttonDrawGraph1", "buttonDrawGraph2", "buttonDrawDistribution"));
             Assert.Equal("10", UI.Text(form, "textBoxFreedom"));
+
+            // New data in the second group blanks the result of the old data.
+            UI.Paste(form, "button_ExcelData2Paste", Group2);
+            Assert.Equal("", UI.Text(form, "textBoxTValue"));
+            Assert.False(UI.Get<Button>(form, "buttonDrawDistribution").Enabled);
+        }
+
+        [Fact]
+        public void APasteDeclinedOrOfTheLabelAloneKeepsTheGridsData()
+        {
+            var cases = new (Func<Form1, Form> Dialog, string Paste, string Grid)[] {
+                (m => new MeanTesting1(m), "button_ExcelData1Paste", "dataGridView1"),
+                (m => new MeanTesting2(m), "button_ExcelData1Paste", "dataGridView1"),
+                (m => new MeanTesting2(m), "button_ExcelData2Paste", "dataGridView2"),
+                (m => new MeanTesting3(m), "button_ExcelData1Paste", "dataGridView1"),
+                (m => new MeanTesting3(m), "button_ExcelData2Paste", "dataGridView2"),
+                (m => new VarTesting1(m), "button_ExcelData1Paste", "dataGridView1"),
+                (m => new VarTesting1(m), "button_ExcelData2Paste", "dataGridView2"),
+                (m => new WilcoxonRankSumTest(m), "button_ExcelData1Paste", "dataGridView1"),
+                (m => new WilcoxonRankSumTest(m), "button_ExcelData2Paste", "dataGridView2"),
+                (m => new IntervalEstimation1(m), "button_ExcelDataPaste", "dataGridView1"),
+                (m => new VerifyNormal(m), "button_ExcelDataPaste", "dataGridView1"),
+                (m => new GoodnessOfFitTesting(m), "button_ExcelDataPaste", "dataGridView1") };
+            foreach (var c in cases)
+            {
+                var form = c.Dialog(new Form1());
+                UI.Get<CheckBox>(form, "checkBoxUseLabel").Checked = true;
+                string more = form is GoodnessOfFitTesting ? "\t1" : "";
+                UI.Paste(form, c.Paste, "ID\tValue" + more + "\r\na\t7" + more + "\r\nb\t8" + more + "\r\nc\t9" + more + "\r\n");
+                UI.Paste(form, c.Paste, "Value\r\n5\r\n6\r\n");   // a field short: the offer of serial IDs, declined
+                UI.Paste(form, c.Paste, "ID\tValue\r\n");          // the label row alone
+                Assert.Equal(form.Name + c.Paste + " 7", form.Name + c.Paste + " " + UI.Get<DataGridView>(form, c.Grid)[2, 0].Value);
+            }
         }
 
         [Fact]
