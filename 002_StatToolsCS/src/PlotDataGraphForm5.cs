@@ -308,10 +308,8 @@ namespace StatToolsCS
             dlg.StartPosition = FormStartPosition.Manual;
             dlg.DesktopLocation = point;
 
-            if (dlg.ShowDialog() == DialogResult.OK)
+            if (dlg.ShowDialog() == DialogResult.OK && new galroZa.evalInt("シンボルサイズ", dlg.textBoxSize.Text).eval(ref esize) == 0)
             {
-                // Non-numeric text makes int.Parse throw, and the size stays unchanged.
-                esize = int.Parse(dlg.textBoxSize.Text);
                 m_GDmacro.setElipSize(esize);
 
                 panelGraph.Refresh();

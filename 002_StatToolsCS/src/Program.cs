@@ -94,19 +94,28 @@ namespace StatToolsCS
                                 // executable's folder.
                                 String filepath = Environment.CurrentDirectory + @"\ESTARTsetup.exe";
                                 String arg = "/VERYSILENT /pc=YOUR_PARTNER_ID /tag=YOUR_PARTNER_ID__soft";
-                                System.Diagnostics.Process p = System.Diagnostics.Process.Start(filepath, arg);
-                                // Waits up to 300000 ms, which is five minutes; the main window
-                                // does not open until the installer exits or this elapses.
-                                p.WaitForExit(300000);
-                                // After a timeout the installer keeps running; only the message
-                                // differs.
-                                if (p.HasExited)
+                                try
                                 {
-                                    MessageBox.Show("E START アプリのインストール\r\n終了しました");
+                                    System.Diagnostics.Process p = System.Diagnostics.Process.Start(filepath, arg);
+                                    // Waits up to 300000 ms, which is five minutes; the main window
+                                    // does not open until the installer exits or this elapses.
+                                    p.WaitForExit(300000);
+                                    // After a timeout the installer keeps running; only the message
+                                    // differs.
+                                    if (p.HasExited)
+                                    {
+                                        MessageBox.Show("E START アプリのインストール\r\n終了しました");
+                                    }
+                                    else
+                                    {
+                                        MessageBox.Show("E START アプリのインストール\r\n終了しませんでした");
+                                    }
                                 }
-                                else
+                                catch (System.ComponentModel.Win32Exception)
                                 {
-                                    MessageBox.Show("E START アプリのインストール\r\n終了しませんでした");
+                                    // The installer could not be started (it is missing, say);
+                                    // the main window opens all the same.
+                                    MessageBox.Show("E START アプリのインストール\r\nできませんでした");
                                 }
                             }
                         }

@@ -576,9 +576,10 @@ private void button_Clear_Click(object sender, System.EventArgs e)
 private void button_ExcelDataPaste_Click(object sender, System.EventArgs e)
 {
 	// Disabled first so that any early return leaves calculation unavailable. It is enabled again
-	// only after every check passes.
+	// only after every check passes, and the plots only after the next calculation.
 	button_ExecCalc.Enabled = false;      // 数量化４類の計算
 	button_ScreePlot.Enabled = false; // スクリープロットの表示
+	button_Distribute.Enabled = false;
 	
 	ClipBoadHandle cbh = new ClipBoadHandle();
 	

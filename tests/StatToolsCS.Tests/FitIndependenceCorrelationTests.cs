@@ -82,6 +82,16 @@ namespace StatToolsCS.Tests
             Assert.Equal(0.77142857, Number(f, "textBoxCorrel2"), 6);
             var plot = Assert.IsType<PlotDataGraphForm5>(Assert.Single(UI.Closing(() => UI.Click(f, "buttonDrawGraph"))));
             Assert.Equal(new[] { "English", "Math" }, new[] { UI.Get<string>(plot, "m_valueName1"), UI.Get<string>(plot, "m_valueName2") });
+
+            // A symbol size that is no number is reported under its name.
+            var opened = UI.Closing(() => UI.Get<ToolStripMenuItem>(plot, "ToolStripMenuItemElipSize").PerformClick(), w =>
+            {
+                var size = w as SetElipSizeDlg;
+                if (size == null) return;
+                size.textBoxSize.Text = "abc";
+                size.DialogResult = DialogResult.OK;
+            });
+            Assert.StartsWith("シンボルサイズ|", UI.Describe(opened[1]));
         }
 
         [Fact]

@@ -27,6 +27,10 @@ namespace StatToolsCS.Tests
             Assert.Equal(new[] { typeof(PlotDataGraphForm7), typeof(PlotDataGraphForm6) }, new[] {
                 Assert.Single(UI.Closing(() => UI.Click(form, "button_ScreePlot"))).GetType(),
                 Assert.Single(UI.Closing(() => UI.Click(form, "button_Distribute"))).GetType() });
+
+            // A new matrix waits for its own calculation before its distribution.
+            UI.Paste(form, "button_ExcelDataPaste", "ID\tA\tB\r\nA\t0\t3\r\nB\t3\t0\r\n");
+            Assert.False(UI.Get<Button>(form, "button_Distribute").Enabled);
         }
 
         [Fact]
